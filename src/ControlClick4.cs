@@ -1,0 +1,153 @@
+using UnityEngine;
+
+/// <summary>
+/// Moves FloorPanel5 and the tank on it between slot 12 (back) and slot 3 (forward) of
+/// ControlClick0.WhichElement. PanelForward4 records which end the panel is at.
+/// </summary>
+[System.Serializable]
+public class ControlClick4 : MonoBehaviour
+{
+    /// <summary>
+    /// Time after which the next animation step may run. Steps are spaced 0.025 seconds apart.
+    /// </summary>
+    public float nextMove4;
+    [System.NonSerialized]
+    public static object PanelForward4;
+    [System.NonSerialized]
+    public static object MovingForward4;
+    [System.NonSerialized]
+    public static object MovingBackward4;
+    /// <summary>
+    /// Step counter for the current slide. It runs from 0 to -50 going forward and from 0 to 50
+    /// going back, in steps of 5, so every slide is exactly 10 steps.
+    /// </summary>
+    [System.NonSerialized]
+    public static int FloorDivPos4;
+    
+    public ControlClick4()
+    {
+    }
+
+    /// <summary>
+    /// The panel starts at the back end with nothing moving, so the scene layout must place it
+    /// there.
+    /// </summary>
+    public virtual void Start()
+    {
+        ControlClick4.PanelForward4 = false;
+        ControlClick4.MovingForward4 = false;
+        ControlClick4.MovingBackward4 = false;
+    }
+    
+    public virtual void OnMouseDown()
+    {
+        // A click is ignored while any shared movement flag is set, so only one piece moves at a
+        // time.
+        if (global::Boo.Lang.Runtime.RuntimeServices.EqualityOperator(ControlClick1.MovingForward, false) && global::Boo.Lang.Runtime.RuntimeServices.EqualityOperator(ControlClick1.MovingBackward, false) && global::Boo.Lang.Runtime.RuntimeServices.EqualityOperator(ControlClick0.MovingLeft, false) && global::Boo.Lang.Runtime.RuntimeServices.EqualityOperator(ControlClick10.MovingRight, false))
+        {
+            if (global::Boo.Lang.Runtime.RuntimeServices.ToBool(ControlClick4.PanelForward4))
+            {
+                // Moving back needs slot 12 empty (0) and slot 3 holding a tank (nonzero id).
+                if (ControlClick0.WhichElement[12] == 0 && ControlClick0.WhichElement[3] > 0)
+                {
+                    ControlClick1.MovingBackward = true;
+                    ControlClick4.MovingBackward4 = true;
+                    ControlClick4.FloorDivPos4 = 0;
+                }
+            }
+            else if (ControlClick0.WhichElement[3] == 0 && ControlClick0.WhichElement[12] > 0)
+            {
+                // Setting the shared ControlClick1 flag as well as the local one blocks clicks on
+                // other panels until this slide finishes.
+                ControlClick1.MovingForward = true;
+                ControlClick4.MovingForward4 = true;
+                ControlClick4.FloorDivPos4 = 0;
+            }
+        }
+    }
+
+    public virtual void Update()
+    {
+        // Each step moves -2.8913 in x and +1.5 in y. Ten steps give -28.913 and +15 in total,
+        // over about 0.25 seconds.
+        if (global::Boo.Lang.Runtime.RuntimeServices.ToBool(ControlClick4.MovingForward4) && !(this.nextMove4 >= Time.time) && ControlClick4.FloorDivPos4 > -50)
+        {
+            ControlClick4.FloorDivPos4 -= 5;
+            this.nextMove4 = Time.time + 0.025f;
+            float panelX = GameObject.Find("FloorPanel5").transform.position.x - 2.8913f;
+            Vector3 panelXPosition = GameObject.Find("FloorPanel5").transform.position;
+            panelXPosition.x = panelX;
+            GameObject.Find("FloorPanel5").transform.position = panelXPosition;
+            float panelY = GameObject.Find("FloorPanel5").transform.position.y + 1.5f;
+            Vector3 panelYPosition = GameObject.Find("FloorPanel5").transform.position;
+            panelYPosition.y = panelY;
+            GameObject.Find("FloorPanel5").transform.position = panelYPosition;
+            // The tank is found by name, "Gas Tank " followed by the id in slot 12. It is still in
+            // slot 12 here because the tables change only once the slide ends.
+            float tankX = GameObject.Find(global::Boo.Lang.Runtime.RuntimeServices.op_Addition("Gas Tank ", ControlClick0.WhichElement[12])).transform.position.x - 2.8913f;
+            Vector3 tankXPosition = GameObject.Find(global::Boo.Lang.Runtime.RuntimeServices.op_Addition("Gas Tank ", ControlClick0.WhichElement[12])).transform.position;
+            tankXPosition.x = tankX;
+            GameObject.Find(global::Boo.Lang.Runtime.RuntimeServices.op_Addition("Gas Tank ", ControlClick0.WhichElement[12])).transform.position = tankXPosition;
+            float tankY = GameObject.Find(global::Boo.Lang.Runtime.RuntimeServices.op_Addition("Gas Tank ", ControlClick0.WhichElement[12])).transform.position.y + 1.5f;
+            Vector3 tankYPosition = GameObject.Find(global::Boo.Lang.Runtime.RuntimeServices.op_Addition("Gas Tank ", ControlClick0.WhichElement[12])).transform.position;
+            tankYPosition.y = tankY;
+            GameObject.Find(global::Boo.Lang.Runtime.RuntimeServices.op_Addition("Gas Tank ", ControlClick0.WhichElement[12])).transform.position = tankYPosition;
+        }
+        else if (global::Boo.Lang.Runtime.RuntimeServices.ToBool(ControlClick4.MovingForward4) && !(this.nextMove4 >= Time.time) && ControlClick4.FloorDivPos4 == -50)
+        {
+            // Reached on the first due frame after the tenth step. Clearing the shared flag here
+            // re-enables clicks.
+            ControlClick0.ElementMoved = true;
+            ControlClick1.MovingForward = false;
+            ControlClick4.MovingForward4 = false;
+            ControlClick4.PanelForward4 = true;
+            // Slot 12's id is copied into slot 3 before slot 12 is cleared, and WhichLocation is
+            // then indexed by that id, so this order must stay.
+            ControlClick0.WhichElement[3] = ControlClick0.WhichElement[12];
+            ControlClick0.WhichElement[12] = 0;
+            ControlClick0.WhichLocation[ControlClick0.WhichElement[3]] = 3;
+        }
+        else if (global::Boo.Lang.Runtime.RuntimeServices.ToBool(ControlClick4.MovingBackward4) && !(this.nextMove4 >= Time.time) && ControlClick4.FloorDivPos4 < 50)
+        {
+            // Mirror of the forward step: +2.8913 in x and -1.5 in y, so ten steps undo a forward
+            // slide exactly.
+            ControlClick4.FloorDivPos4 += 5;
+            this.nextMove4 = Time.time + 0.025f;
+            float panelX = GameObject.Find("FloorPanel5").transform.position.x + 2.8913f;
+            Vector3 panelXPosition = GameObject.Find("FloorPanel5").transform.position;
+            panelXPosition.x = panelX;
+            GameObject.Find("FloorPanel5").transform.position = panelXPosition;
+            float panelY = GameObject.Find("FloorPanel5").transform.position.y - 1.5f;
+            Vector3 panelYPosition = GameObject.Find("FloorPanel5").transform.position;
+            panelYPosition.y = panelY;
+            GameObject.Find("FloorPanel5").transform.position = panelYPosition;
+            // The tank is looked up by the id in slot 3, which still holds it until the slide
+            // ends.
+            float tankX = GameObject.Find(global::Boo.Lang.Runtime.RuntimeServices.op_Addition("Gas Tank ", ControlClick0.WhichElement[3])).transform.position.x + 2.8913f;
+            Vector3 tankXPosition = GameObject.Find(global::Boo.Lang.Runtime.RuntimeServices.op_Addition("Gas Tank ", ControlClick0.WhichElement[3])).transform.position;
+            tankXPosition.x = tankX;
+            GameObject.Find(global::Boo.Lang.Runtime.RuntimeServices.op_Addition("Gas Tank ", ControlClick0.WhichElement[3])).transform.position = tankXPosition;
+            float tankY = GameObject.Find(global::Boo.Lang.Runtime.RuntimeServices.op_Addition("Gas Tank ", ControlClick0.WhichElement[3])).transform.position.y - 1.5f;
+            Vector3 tankYPosition = GameObject.Find(global::Boo.Lang.Runtime.RuntimeServices.op_Addition("Gas Tank ", ControlClick0.WhichElement[3])).transform.position;
+            tankYPosition.y = tankY;
+            GameObject.Find(global::Boo.Lang.Runtime.RuntimeServices.op_Addition("Gas Tank ", ControlClick0.WhichElement[3])).transform.position = tankYPosition;
+        }
+        else if (global::Boo.Lang.Runtime.RuntimeServices.ToBool(ControlClick4.MovingBackward4) && !(this.nextMove4 >= Time.time) && ControlClick4.FloorDivPos4 == 50)
+        {
+            ControlClick0.ElementMoved = true;
+            ControlClick1.MovingBackward = false;
+            ControlClick4.MovingBackward4 = false;
+            ControlClick4.PanelForward4 = false;
+            // Same order as the forward finish: copy, clear, then record the tank's location as
+            // 12.
+            ControlClick0.WhichElement[12] = ControlClick0.WhichElement[3];
+            ControlClick0.WhichElement[3] = 0;
+            ControlClick0.WhichLocation[ControlClick0.WhichElement[12]] = 12;
+        }
+    }
+    
+    public virtual void Main()
+    {
+    }
+    
+}

@@ -1,0 +1,159 @@
+using System;
+using Boo.Lang.Runtime;
+using UnityEngine;
+
+[System.Serializable]
+public class SendClick : MonoBehaviour
+{
+	public object TempScore;
+	
+	private static string AsString(object value)
+	{
+		if (value is string) return (string)value;
+		return (string)RuntimeServices.Coerce(value, typeof(string));
+	}
+	
+	/// <summary>
+	/// Builds "GameObject_" + LetterClicked + "_" + TotalString + "_" + VersionClicked, the name of
+	/// the letter object picked last.
+	/// </summary>
+	private static string LetterObjectName()
+	{
+		return AsString(RuntimeServices.InvokeBinaryOperator("op_Addition", (object) RuntimeServices.InvokeBinaryOperator("op_Addition", (object) RuntimeServices.InvokeBinaryOperator("op_Addition", (object) RuntimeServices.InvokeBinaryOperator("op_Addition", (object) RuntimeServices.InvokeBinaryOperator("op_Addition", (object) "GameObject_", LetterClick.LetterClicked), (object) "_"), LetterClick.TotalString), (object) "_"), LetterClick.VersionClicked));
+	}
+	
+	/// <summary>
+	/// Checks all 25 letters against the answer; any mismatch sends the camera back instead of
+	/// awarding points.
+	/// </summary>
+	public virtual void OnMouseDown()
+	{
+		var spellingCorrect = 0;
+		for (var i = 0; i < 25; i++)
+			if (RuntimeServices.EqualityOperator(ScreenClick.CurrentLetter[i], ScreenClick.CorrectLetter[i])) spellingCorrect++;
+		if (spellingCorrect == 25)
+		{
+			GameObject.Find("ScrollButtons").renderer.material = (Material)Resources.Load("ScrollButtonsDown");
+			// X and Y are set in two separate writes, since a Transform position is a copy and
+			// must be assigned back whole.
+			var temp = 1000;
+			var pos1 = GameObject.Find("Main Camera").transform.position;
+			pos1.x = temp;
+			GameObject.Find("Main Camera").transform.position = pos1;
+			var temp02 = 250;
+			var pos02 = GameObject.Find("Main Camera").transform.position;
+			pos02.y = temp02;
+			GameObject.Find("Main Camera").transform.position = pos02;
+			// The stored camera position is reset along with the transform so the scroll buttons'
+			// range checks match the new view.
+			ScreenClick.CameraPosX = -650;
+			ScreenClick.CameraPosY = 0;
+			ScreenClick.PanningUp = false;
+			ScreenClick.PanningDown = false;
+			// Sets a placeholder letter value, so no letter counts as selected after a correct
+			// send.
+			LetterClick.LetterClicked = "99";
+			ScreenClick.PlayerScore = ScreenClick.PlayerScore + 100;
+			// A score of exactly 200 gets fixed score digits and progress; any other score takes
+			// its tens digit from the score instead.
+			if (ScreenClick.PlayerScore == 200)
+			{
+				GameObject.Find("Score2").renderer.material = (Material)Resources.Load("2");
+				GameObject.Find("HintScore2").renderer.material = (Material)Resources.Load("2");
+				GameObject.Find("Progress4").renderer.material = (Material)Resources.Load("7");
+			}
+			else
+			{
+				GameObject.Find("Score2").renderer.material = (Material)Resources.Load("1");
+				GameObject.Find("HintScore2").renderer.material = (Material)Resources.Load("1");
+				// Tens digit when the hundreds digit is 1: for example, a score of 150 gives 150 /
+				// 10 - 10 = 5.
+				TempScore = ScreenClick.PlayerScore / 10 - 10;
+				GameObject.Find("Score3").renderer.material = (Material)Resources.Load(AsString(RuntimeServices.InvokeBinaryOperator("op_Addition", (object) string.Empty, TempScore)));
+				GameObject.Find("HintScore3").renderer.material = (Material)Resources.Load(AsString(RuntimeServices.InvokeBinaryOperator("op_Addition", (object) string.Empty, TempScore)));
+				GameObject.Find("Progress4").renderer.material = (Material)Resources.Load("8");
+			}
+			// Each hint used on this level moves its object down 100 units.
+			if (ScreenClick.Hint1[ScreenClick.CurrentLevel] == 1)
+			{
+				var temp03 = GameObject.Find(AsString(RuntimeServices.InvokeBinaryOperator("op_Addition", (object) "Hint", HintClick1.TempLevel1))).transform.position.y - 100;
+				var pos03 = GameObject.Find(AsString(RuntimeServices.InvokeBinaryOperator("op_Addition", (object) "Hint", HintClick1.TempLevel1))).transform.position;
+				pos03.y = temp03;
+				GameObject.Find(AsString(RuntimeServices.InvokeBinaryOperator("op_Addition", (object) "Hint", HintClick1.TempLevel1))).transform.position = pos03;
+			}
+			if (ScreenClick.Hint2[ScreenClick.CurrentLevel] == 1)
+			{
+				var temp04 = GameObject.Find(AsString(RuntimeServices.InvokeBinaryOperator("op_Addition", (object) "Hint", HintClick2.TempLevel2))).transform.position.y - 100;
+				var pos04 = GameObject.Find(AsString(RuntimeServices.InvokeBinaryOperator("op_Addition", (object) "Hint", HintClick2.TempLevel2))).transform.position;
+				pos04.y = temp04;
+				GameObject.Find(AsString(RuntimeServices.InvokeBinaryOperator("op_Addition", (object) "Hint", HintClick2.TempLevel2))).transform.position = pos04;
+			}
+			if (ScreenClick.Hint3[ScreenClick.CurrentLevel] == 1)
+			{
+				var temp05 = GameObject.Find(AsString(RuntimeServices.InvokeBinaryOperator("op_Addition", (object) "Hint", HintClick3.TempLevel3))).transform.position.y - 100;
+				var pos05 = GameObject.Find(AsString(RuntimeServices.InvokeBinaryOperator("op_Addition", (object) "Hint", HintClick3.TempLevel3))).transform.position;
+				pos05.y = temp05;
+				GameObject.Find(AsString(RuntimeServices.InvokeBinaryOperator("op_Addition", (object) "Hint", HintClick3.TempLevel3))).transform.position = pos05;
+			}
+			// Sets the level to 1 after CurrentLevel indexed the hint flags, so the hint checks
+			// above read the level just solved.
+			ScreenClick.CurrentLevel = 1;
+			GameObject.Find("Progress2").renderer.material = (Material)Resources.Load("7");
+		}
+		else
+		{
+			// A wrong answer is handled only while the camera X is below 625.
+			if (GameObject.Find("Main Camera").transform.position.x < 625)
+			{
+				GameObject.Find("ScrollButtons").renderer.material = (Material)Resources.Load("ScrollButtonsDown");
+				GameObject.Find("Cube1").renderer.material = (Material)Resources.Load("email1e");
+				var temp06 = -160;
+				var pos06 = GameObject.Find("Main Camera").transform.position;
+				pos06.x = temp06;
+				GameObject.Find("Main Camera").transform.position = pos06;
+				var temp07 = 250;
+				var pos07 = GameObject.Find("Main Camera").transform.position;
+				pos07.y = temp07;
+				GameObject.Find("Main Camera").transform.position = pos07;
+				// The brackets from -420 to -360 run in order, so the first bracket that holds
+				// decides the new X of the selected letter.
+				if (RuntimeServices.ToBool(LetterClick.VersionClicked) && !(GameObject.Find(LetterObjectName()).transform.position.x >= -420))
+				{
+					var temp08 = -431;
+					var pos08 = GameObject.Find(LetterObjectName()).transform.position;
+					pos08.x = temp08;
+					GameObject.Find(LetterObjectName()).transform.position = pos08;
+				}
+				else if (RuntimeServices.ToBool(LetterClick.VersionClicked) && !(GameObject.Find(LetterObjectName()).transform.position.x >= -400))
+				{
+					var temp09 = -411.36f;
+					var pos09 = GameObject.Find(LetterObjectName()).transform.position;
+					pos09.x = temp09;
+					GameObject.Find(LetterObjectName()).transform.position = pos09;
+				}
+				else if (RuntimeServices.ToBool(LetterClick.VersionClicked) && !(GameObject.Find(LetterObjectName()).transform.position.x >= -380))
+				{
+					var temp10 = -394;
+					var pos10 = GameObject.Find(LetterObjectName()).transform.position;
+					pos10.x = temp10;
+					GameObject.Find(LetterObjectName()).transform.position = pos10;
+				}
+				else if (RuntimeServices.ToBool(LetterClick.VersionClicked) && !(GameObject.Find(LetterObjectName()).transform.position.x >= -360))
+				{
+					var temp11 = -376.36f;
+					var pos11 = GameObject.Find(LetterObjectName()).transform.position;
+					pos11.x = temp11;
+					GameObject.Find(LetterObjectName()).transform.position = pos11;
+				}
+				ScreenClick.CameraPosX = -650;
+				ScreenClick.CameraPosY = 0;
+				ScreenClick.PanningUp = false;
+				ScreenClick.PanningDown = false;
+			}
+		}
+	}
+	
+	public virtual void Main()
+	{
+	}
+}
