@@ -167,12 +167,14 @@ public class EnterProgressOK : MonoBehaviour
 					{
 						OffsetPositionY("Hint12", 100);
 						ScreenClick.Hint3[3] = 1;
+						HintClick3.TempLevel3 = 12;
 						TempHintTotal -= 2048;
 					}
 					if (TempHintTotal > 1023)
 					{
 						OffsetPositionY("Hint11", 100);
 						ScreenClick.Hint2[3] = 1;
+						HintClick2.TempLevel2 = 11;
 						TempHintTotal -= 1024;
 					}
 					// No subtraction is needed after the last bit tested.
@@ -180,6 +182,7 @@ public class EnterProgressOK : MonoBehaviour
 					{
 						OffsetPositionY("Hint10", 100);
 						ScreenClick.Hint1[3] = 1;
+						HintClick1.TempLevel1 = 10;
 					}
 				}
 				else if (CodeLevel == 2)
@@ -231,18 +234,21 @@ public class EnterProgressOK : MonoBehaviour
 					{
 						OffsetPositionY("Hint9", 100);
 						ScreenClick.Hint3[2] = 1;
+						HintClick3.TempLevel3 = 9;
 						TempHintTotal -= 256;
 					}
 					if (TempHintTotal > 127)
 					{
 						OffsetPositionY("Hint8", 100);
 						ScreenClick.Hint2[2] = 1;
+						HintClick2.TempLevel2 = 8;
 						TempHintTotal -= 128;
 					}
 					if (TempHintTotal > 63)
 					{
 						OffsetPositionY("Hint7", 100);
 						ScreenClick.Hint1[2] = 1;
+						HintClick1.TempLevel1 = 7;
 					}
 				}
 				else if (CodeLevel == 1)
@@ -297,18 +303,21 @@ public class EnterProgressOK : MonoBehaviour
 					{
 						OffsetPositionY("Hint6", 100);
 						ScreenClick.Hint3[1] = 1;
+						HintClick3.TempLevel3 = 6;
 						TempHintTotal -= 32;
 					}
 					if (TempHintTotal > 15)
 					{
 						OffsetPositionY("Hint5", 100);
 						ScreenClick.Hint2[1] = 1;
+						HintClick2.TempLevel2 = 5;
 						TempHintTotal -= 16;
 					}
 					if (TempHintTotal > 7)
 					{
 						OffsetPositionY("Hint4", 100);
 						ScreenClick.Hint1[1] = 1;
+						HintClick1.TempLevel1 = 4;
 					}
 				}
 			}
