@@ -136,7 +136,9 @@ public class ScreenClick : MonoBehaviour
 		if (PanningDown)
 		{
 			CameraPosY -= 25;
-			MoveCameraY(-25);
+			Vector3 TempPos = GameObject.Find("Main Camera").transform.position;
+			TempPos.y = TempPos.y - 25;
+			GameObject.Find("Main Camera").transform.position = TempPos;
 			if (CameraPosY == -225 || CameraPosY == -1300)
 			{
 				PanningDown = false;
@@ -146,19 +148,14 @@ public class ScreenClick : MonoBehaviour
 		else if (PanningUp)
 		{
 			CameraPosY += 25;
-			MoveCameraY(25);
+			Vector3 TempPos = GameObject.Find("Main Camera").transform.position;
+			TempPos.y = TempPos.y + 25;
+			GameObject.Find("Main Camera").transform.position = TempPos;
 			if (CameraPosY == 0)
 			{
 				PanningUp = false;
 				GameObject.Find("ScrollButtons").renderer.material = (Material)Resources.Load("ScrollButtonsDown");
 			}
 		}
-	}
-
-	private static void MoveCameraY(float offset)
-	{
-		Vector3 TempPos = GameObject.Find("Main Camera").transform.position;
-		TempPos.y = TempPos.y + offset;
-		GameObject.Find("Main Camera").transform.position = TempPos;
 	}
 }

@@ -17,7 +17,7 @@ namespace UnityEngine
 	{
 		public GameObject gameObject;
 
-		public override string name { get { return gameObject.name; } set { gameObject.name = value; } }
+		public override string name { get { return gameObject.name; } }
 
 		public Transform transform { get { return gameObject.transform; } }
 
