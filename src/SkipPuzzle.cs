@@ -226,7 +226,9 @@ public class SkipPuzzle : MonoBehaviour
 
 			ScreenClick.CurrentLevel = 3;
 		}
-		else
+		// The level stays at 3 once the last puzzle is done, so TotalEr of 3, which this branch
+		// and the solved tank row both set, keeps it from running again.
+		else if (ControlClick0.TotalEr != 3)
 		{
 			ControlClick0.TotalEr = 3;
 			
@@ -335,6 +337,11 @@ public class SkipPuzzle : MonoBehaviour
 			TempScore2a = Mathf.FloorToInt(ScreenClick.PlayerScore/10 - TempScore2a*10);
 			GameObject.Find("Score3").renderer.material = (Material)Resources.Load(""+TempScore2a);
 			GameObject.Find("HintScore3").renderer.material = (Material)Resources.Load(""+TempScore2a);
+			
+			TempScore2a = 9 - TempScore2a;
+			GameObject.Find("Progress6").renderer.material = (Material)Resources.Load(""+TempScore2a);
+			TempScore2a = 9 - Mathf.FloorToInt(ScreenClick.PlayerScore/100);
+			GameObject.Find("Progress4").renderer.material = (Material)Resources.Load(""+TempScore2a);
 		}
 		// Runs for every level: it places the hint menu and marks both menus as down.
 		var xPos2a = -575;

@@ -392,6 +392,11 @@ public class GameTests
 		Assert.Equal(3, ControlClick0.TotalEr);
 		Assert.Equal(new Vector3(-2115, 25, 0), Position("Main Camera"));
 		Assert.Equal("email5", MaterialOf("Cube"));
+
+		// Once the last puzzle is done, a skip moves nothing on.
+		Click("Skip");
+		Assert.Equal(new Vector3(-2400, 30, 0), Position("Cube"));
+		Assert.Equal(-1600, Position("ScrollButtons").x);
 	}
 
 	[Fact]
