@@ -87,10 +87,10 @@ public class ControlClick0 : MonoBehaviour {
 				}
 				// The leading segment jumps 1400 ahead in z, and it only comes back to its resting
 				// place after the animation subtracts 50 and the finishing step subtracts 700.
-				float newZ = GameObject.Find(Boo.Lang.Runtime.RuntimeServices.op_Addition("FloorDiv", FirstFloorDiv)).transform.position.z + 1400;
-				Vector3 floorPosition = GameObject.Find(Boo.Lang.Runtime.RuntimeServices.op_Addition("FloorDiv", FirstFloorDiv)).transform.position;
+				float newZ = GameObject.Find("FloorDiv" + FirstFloorDiv).transform.position.z + 1400;
+				Vector3 floorPosition = GameObject.Find("FloorDiv" + FirstFloorDiv).transform.position;
 				floorPosition.z = newZ;
-				GameObject.Find(Boo.Lang.Runtime.RuntimeServices.op_Addition("FloorDiv", FirstFloorDiv)).transform.position = floorPosition;
+				GameObject.Find("FloorDiv" + FirstFloorDiv).transform.position = floorPosition;
 				MovingLeft = true;
 				FloorDivPos0 = 0;
 			}
@@ -112,24 +112,24 @@ public class ControlClick0 : MonoBehaviour {
 			for (int i = 0; i < 14; i++) {
 				// Segments are looked up by the names "FloorDiv0" to "FloorDiv13", and tanks by
 				// "Gas Tank " plus their number. A missing object throws a null reference.
-				float floorZ = GameObject.Find(Boo.Lang.Runtime.RuntimeServices.op_Addition("FloorDiv", i)).transform.position.z - 5;
-				Vector3 floorPosition = GameObject.Find(Boo.Lang.Runtime.RuntimeServices.op_Addition("FloorDiv", i)).transform.position;
+				float floorZ = GameObject.Find("FloorDiv" + i).transform.position.z - 5;
+				Vector3 floorPosition = GameObject.Find("FloorDiv" + i).transform.position;
 				floorPosition.z = floorZ;
-				GameObject.Find(Boo.Lang.Runtime.RuntimeServices.op_Addition("FloorDiv", i)).transform.position = floorPosition;
+				GameObject.Find("FloorDiv" + i).transform.position = floorPosition;
 				if ((i < 9) && (WhichElement[i] > 0)) {
-					float tankZ = GameObject.Find(Boo.Lang.Runtime.RuntimeServices.op_Addition("Gas Tank ", WhichElement[i])).transform.position.z - 5;
-					Vector3 tankPosition = GameObject.Find(Boo.Lang.Runtime.RuntimeServices.op_Addition("Gas Tank ", WhichElement[i])).transform.position;
+					float tankZ = GameObject.Find("Gas Tank " + WhichElement[i]).transform.position.z - 5;
+					Vector3 tankPosition = GameObject.Find("Gas Tank " + WhichElement[i]).transform.position;
 					tankPosition.z = tankZ;
-					GameObject.Find(Boo.Lang.Runtime.RuntimeServices.op_Addition("Gas Tank ", WhichElement[i])).transform.position = tankPosition;
+					GameObject.Find("Gas Tank " + WhichElement[i]).transform.position = tankPosition;
 				}
 			}
 		}
 		else if (Boo.Lang.Runtime.RuntimeServices.ToBool(MovingLeft) && !((nextMove0 >= Time.time)) && (FloorDivPos0 == -50)) {
 			ElementMoved = true;
-			float floorZ = GameObject.Find(Boo.Lang.Runtime.RuntimeServices.op_Addition("FloorDiv", FirstFloorDiv)).transform.position.z - 700;
-			Vector3 floorPosition = GameObject.Find(Boo.Lang.Runtime.RuntimeServices.op_Addition("FloorDiv", FirstFloorDiv)).transform.position;
+			float floorZ = GameObject.Find("FloorDiv" + FirstFloorDiv).transform.position.z - 700;
+			Vector3 floorPosition = GameObject.Find("FloorDiv" + FirstFloorDiv).transform.position;
 			floorPosition.z = floorZ;
-			GameObject.Find(Boo.Lang.Runtime.RuntimeServices.op_Addition("FloorDiv", FirstFloorDiv)).transform.position = floorPosition;
+			GameObject.Find("FloorDiv" + FirstFloorDiv).transform.position = floorPosition;
 			MovingLeft = false;
 			// Shifts slots 1 to 8 down by one, updating each tank's location as it lands. Slot 8
 			// is emptied because its tank has moved to slot 7.
@@ -331,11 +331,11 @@ public class ControlClick0 : MonoBehaviour {
 					// PlayerScore / 100 is computed before Mathf.FloorToInt ever sees it. If
 					// PlayerScore is an int, the division already truncates.
 					TempScore4 = (int)(Mathf.FloorToInt((ScreenClick.PlayerScore / 100)));
-					GameObject.Find("Score2").renderer.material = (Material)(Resources.Load(Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty, TempScore4)));
-					GameObject.Find("HintScore2").renderer.material = (Material)(Resources.Load(Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty, TempScore4)));
+					GameObject.Find("Score2").renderer.material = (Material)(Resources.Load(string.Empty + TempScore4));
+					GameObject.Find("HintScore2").renderer.material = (Material)(Resources.Load(string.Empty + TempScore4));
 					TempScore4 = (int)(Mathf.FloorToInt(((ScreenClick.PlayerScore / 10) - (TempScore4 * 10))));
-					GameObject.Find("Score3").renderer.material = (Material)(Resources.Load(Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty, TempScore4)));
-					GameObject.Find("HintScore3").renderer.material = (Material)(Resources.Load(Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty, TempScore4)));
+					GameObject.Find("Score3").renderer.material = (Material)(Resources.Load(string.Empty + TempScore4));
+					GameObject.Find("HintScore3").renderer.material = (Material)(Resources.Load(string.Empty + TempScore4));
 				}
 			}
 			// Cleared so the evaluation runs once per shift.

@@ -84,14 +84,14 @@ public class ControlClick4 : MonoBehaviour
             GameObject.Find("FloorPanel5").transform.position = panelYPosition;
             // The tank is found by name, "Gas Tank " followed by the id in slot 12. It is still in
             // slot 12 here because the tables change only once the slide ends.
-            float tankX = GameObject.Find(global::Boo.Lang.Runtime.RuntimeServices.op_Addition("Gas Tank ", ControlClick0.WhichElement[12])).transform.position.x - 2.8913f;
-            Vector3 tankXPosition = GameObject.Find(global::Boo.Lang.Runtime.RuntimeServices.op_Addition("Gas Tank ", ControlClick0.WhichElement[12])).transform.position;
+            float tankX = GameObject.Find("Gas Tank " + ControlClick0.WhichElement[12]).transform.position.x - 2.8913f;
+            Vector3 tankXPosition = GameObject.Find("Gas Tank " + ControlClick0.WhichElement[12]).transform.position;
             tankXPosition.x = tankX;
-            GameObject.Find(global::Boo.Lang.Runtime.RuntimeServices.op_Addition("Gas Tank ", ControlClick0.WhichElement[12])).transform.position = tankXPosition;
-            float tankY = GameObject.Find(global::Boo.Lang.Runtime.RuntimeServices.op_Addition("Gas Tank ", ControlClick0.WhichElement[12])).transform.position.y + 1.5f;
-            Vector3 tankYPosition = GameObject.Find(global::Boo.Lang.Runtime.RuntimeServices.op_Addition("Gas Tank ", ControlClick0.WhichElement[12])).transform.position;
+            GameObject.Find("Gas Tank " + ControlClick0.WhichElement[12]).transform.position = tankXPosition;
+            float tankY = GameObject.Find("Gas Tank " + ControlClick0.WhichElement[12]).transform.position.y + 1.5f;
+            Vector3 tankYPosition = GameObject.Find("Gas Tank " + ControlClick0.WhichElement[12]).transform.position;
             tankYPosition.y = tankY;
-            GameObject.Find(global::Boo.Lang.Runtime.RuntimeServices.op_Addition("Gas Tank ", ControlClick0.WhichElement[12])).transform.position = tankYPosition;
+            GameObject.Find("Gas Tank " + ControlClick0.WhichElement[12]).transform.position = tankYPosition;
         }
         else if (global::Boo.Lang.Runtime.RuntimeServices.ToBool(ControlClick4.MovingForward4) && !(this.nextMove4 >= Time.time) && ControlClick4.FloorDivPos4 == -50)
         {
@@ -123,14 +123,14 @@ public class ControlClick4 : MonoBehaviour
             GameObject.Find("FloorPanel5").transform.position = panelYPosition;
             // The tank is looked up by the id in slot 3, which still holds it until the slide
             // ends.
-            float tankX = GameObject.Find(global::Boo.Lang.Runtime.RuntimeServices.op_Addition("Gas Tank ", ControlClick0.WhichElement[3])).transform.position.x + 2.8913f;
-            Vector3 tankXPosition = GameObject.Find(global::Boo.Lang.Runtime.RuntimeServices.op_Addition("Gas Tank ", ControlClick0.WhichElement[3])).transform.position;
+            float tankX = GameObject.Find("Gas Tank " + ControlClick0.WhichElement[3]).transform.position.x + 2.8913f;
+            Vector3 tankXPosition = GameObject.Find("Gas Tank " + ControlClick0.WhichElement[3]).transform.position;
             tankXPosition.x = tankX;
-            GameObject.Find(global::Boo.Lang.Runtime.RuntimeServices.op_Addition("Gas Tank ", ControlClick0.WhichElement[3])).transform.position = tankXPosition;
-            float tankY = GameObject.Find(global::Boo.Lang.Runtime.RuntimeServices.op_Addition("Gas Tank ", ControlClick0.WhichElement[3])).transform.position.y - 1.5f;
-            Vector3 tankYPosition = GameObject.Find(global::Boo.Lang.Runtime.RuntimeServices.op_Addition("Gas Tank ", ControlClick0.WhichElement[3])).transform.position;
+            GameObject.Find("Gas Tank " + ControlClick0.WhichElement[3]).transform.position = tankXPosition;
+            float tankY = GameObject.Find("Gas Tank " + ControlClick0.WhichElement[3]).transform.position.y - 1.5f;
+            Vector3 tankYPosition = GameObject.Find("Gas Tank " + ControlClick0.WhichElement[3]).transform.position;
             tankYPosition.y = tankY;
-            GameObject.Find(global::Boo.Lang.Runtime.RuntimeServices.op_Addition("Gas Tank ", ControlClick0.WhichElement[3])).transform.position = tankYPosition;
+            GameObject.Find("Gas Tank " + ControlClick0.WhichElement[3]).transform.position = tankYPosition;
         }
         else if (global::Boo.Lang.Runtime.RuntimeServices.ToBool(ControlClick4.MovingBackward4) && !(this.nextMove4 >= Time.time) && ControlClick4.FloorDivPos4 == 50)
         {

@@ -84,14 +84,14 @@ public class ControlClick5 : MonoBehaviour
             GameObject.Find("FloorPanel6").transform.position = panelYPosition;
             // The tank is found by name, "Gas Tank " followed by the id in slot 13. It is still in
             // slot 13 here because the tables change only once the slide ends.
-            float tankX = GameObject.Find(global::Boo.Lang.Runtime.RuntimeServices.op_Addition("Gas Tank ", ControlClick0.WhichElement[13])).transform.position.x - 2.8913f;
-            Vector3 tankXPosition = GameObject.Find(global::Boo.Lang.Runtime.RuntimeServices.op_Addition("Gas Tank ", ControlClick0.WhichElement[13])).transform.position;
+            float tankX = GameObject.Find("Gas Tank " + ControlClick0.WhichElement[13]).transform.position.x - 2.8913f;
+            Vector3 tankXPosition = GameObject.Find("Gas Tank " + ControlClick0.WhichElement[13]).transform.position;
             tankXPosition.x = tankX;
-            GameObject.Find(global::Boo.Lang.Runtime.RuntimeServices.op_Addition("Gas Tank ", ControlClick0.WhichElement[13])).transform.position = tankXPosition;
-            float tankY = GameObject.Find(global::Boo.Lang.Runtime.RuntimeServices.op_Addition("Gas Tank ", ControlClick0.WhichElement[13])).transform.position.y + 1.5f;
-            Vector3 tankYPosition = GameObject.Find(global::Boo.Lang.Runtime.RuntimeServices.op_Addition("Gas Tank ", ControlClick0.WhichElement[13])).transform.position;
+            GameObject.Find("Gas Tank " + ControlClick0.WhichElement[13]).transform.position = tankXPosition;
+            float tankY = GameObject.Find("Gas Tank " + ControlClick0.WhichElement[13]).transform.position.y + 1.5f;
+            Vector3 tankYPosition = GameObject.Find("Gas Tank " + ControlClick0.WhichElement[13]).transform.position;
             tankYPosition.y = tankY;
-            GameObject.Find(global::Boo.Lang.Runtime.RuntimeServices.op_Addition("Gas Tank ", ControlClick0.WhichElement[13])).transform.position = tankYPosition;
+            GameObject.Find("Gas Tank " + ControlClick0.WhichElement[13]).transform.position = tankYPosition;
         }
         else if (global::Boo.Lang.Runtime.RuntimeServices.ToBool(ControlClick5.MovingForward5) && !(this.nextMove5 >= Time.time) && ControlClick5.FloorDivPos5 == -50)
         {
@@ -123,14 +123,14 @@ public class ControlClick5 : MonoBehaviour
             GameObject.Find("FloorPanel6").transform.position = panelYPosition;
             // The tank is looked up by the id in slot 4, which still holds it until the slide
             // ends.
-            float tankX = GameObject.Find(global::Boo.Lang.Runtime.RuntimeServices.op_Addition("Gas Tank ", ControlClick0.WhichElement[4])).transform.position.x + 2.8913f;
-            Vector3 tankXPosition = GameObject.Find(global::Boo.Lang.Runtime.RuntimeServices.op_Addition("Gas Tank ", ControlClick0.WhichElement[4])).transform.position;
+            float tankX = GameObject.Find("Gas Tank " + ControlClick0.WhichElement[4]).transform.position.x + 2.8913f;
+            Vector3 tankXPosition = GameObject.Find("Gas Tank " + ControlClick0.WhichElement[4]).transform.position;
             tankXPosition.x = tankX;
-            GameObject.Find(global::Boo.Lang.Runtime.RuntimeServices.op_Addition("Gas Tank ", ControlClick0.WhichElement[4])).transform.position = tankXPosition;
-            float tankY = GameObject.Find(global::Boo.Lang.Runtime.RuntimeServices.op_Addition("Gas Tank ", ControlClick0.WhichElement[4])).transform.position.y - 1.5f;
-            Vector3 tankYPosition = GameObject.Find(global::Boo.Lang.Runtime.RuntimeServices.op_Addition("Gas Tank ", ControlClick0.WhichElement[4])).transform.position;
+            GameObject.Find("Gas Tank " + ControlClick0.WhichElement[4]).transform.position = tankXPosition;
+            float tankY = GameObject.Find("Gas Tank " + ControlClick0.WhichElement[4]).transform.position.y - 1.5f;
+            Vector3 tankYPosition = GameObject.Find("Gas Tank " + ControlClick0.WhichElement[4]).transform.position;
             tankYPosition.y = tankY;
-            GameObject.Find(global::Boo.Lang.Runtime.RuntimeServices.op_Addition("Gas Tank ", ControlClick0.WhichElement[4])).transform.position = tankYPosition;
+            GameObject.Find("Gas Tank " + ControlClick0.WhichElement[4]).transform.position = tankYPosition;
         }
         else if (global::Boo.Lang.Runtime.RuntimeServices.ToBool(ControlClick5.MovingBackward5) && !(this.nextMove5 >= Time.time) && ControlClick5.FloorDivPos5 == 50)
         {

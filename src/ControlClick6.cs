@@ -84,14 +84,14 @@ public class ControlClick6 : MonoBehaviour
             GameObject.Find("FloorPanel7").transform.position = panelYPosition;
             // The tank is found by name, "Gas Tank " followed by the id in slot 14. It is still in
             // slot 14 here because the tables change only once the slide ends.
-            float tankX = GameObject.Find(global::Boo.Lang.Runtime.RuntimeServices.op_Addition("Gas Tank ", ControlClick0.WhichElement[14])).transform.position.x - 2.8913f;
-            Vector3 tankXPosition = GameObject.Find(global::Boo.Lang.Runtime.RuntimeServices.op_Addition("Gas Tank ", ControlClick0.WhichElement[14])).transform.position;
+            float tankX = GameObject.Find("Gas Tank " + ControlClick0.WhichElement[14]).transform.position.x - 2.8913f;
+            Vector3 tankXPosition = GameObject.Find("Gas Tank " + ControlClick0.WhichElement[14]).transform.position;
             tankXPosition.x = tankX;
-            GameObject.Find(global::Boo.Lang.Runtime.RuntimeServices.op_Addition("Gas Tank ", ControlClick0.WhichElement[14])).transform.position = tankXPosition;
-            float tankY = GameObject.Find(global::Boo.Lang.Runtime.RuntimeServices.op_Addition("Gas Tank ", ControlClick0.WhichElement[14])).transform.position.y + 1.5f;
-            Vector3 tankYPosition = GameObject.Find(global::Boo.Lang.Runtime.RuntimeServices.op_Addition("Gas Tank ", ControlClick0.WhichElement[14])).transform.position;
+            GameObject.Find("Gas Tank " + ControlClick0.WhichElement[14]).transform.position = tankXPosition;
+            float tankY = GameObject.Find("Gas Tank " + ControlClick0.WhichElement[14]).transform.position.y + 1.5f;
+            Vector3 tankYPosition = GameObject.Find("Gas Tank " + ControlClick0.WhichElement[14]).transform.position;
             tankYPosition.y = tankY;
-            GameObject.Find(global::Boo.Lang.Runtime.RuntimeServices.op_Addition("Gas Tank ", ControlClick0.WhichElement[14])).transform.position = tankYPosition;
+            GameObject.Find("Gas Tank " + ControlClick0.WhichElement[14]).transform.position = tankYPosition;
         }
         else if (global::Boo.Lang.Runtime.RuntimeServices.ToBool(ControlClick6.MovingForward6) && !(this.nextMove6 >= Time.time) && ControlClick6.FloorDivPos6 == -50)
         {
@@ -123,14 +123,14 @@ public class ControlClick6 : MonoBehaviour
             GameObject.Find("FloorPanel7").transform.position = panelYPosition;
             // The tank is looked up by the id in slot 5, which still holds it until the slide
             // ends.
-            float tankX = GameObject.Find(global::Boo.Lang.Runtime.RuntimeServices.op_Addition("Gas Tank ", ControlClick0.WhichElement[5])).transform.position.x + 2.8913f;
-            Vector3 tankXPosition = GameObject.Find(global::Boo.Lang.Runtime.RuntimeServices.op_Addition("Gas Tank ", ControlClick0.WhichElement[5])).transform.position;
+            float tankX = GameObject.Find("Gas Tank " + ControlClick0.WhichElement[5]).transform.position.x + 2.8913f;
+            Vector3 tankXPosition = GameObject.Find("Gas Tank " + ControlClick0.WhichElement[5]).transform.position;
             tankXPosition.x = tankX;
-            GameObject.Find(global::Boo.Lang.Runtime.RuntimeServices.op_Addition("Gas Tank ", ControlClick0.WhichElement[5])).transform.position = tankXPosition;
-            float tankY = GameObject.Find(global::Boo.Lang.Runtime.RuntimeServices.op_Addition("Gas Tank ", ControlClick0.WhichElement[5])).transform.position.y - 1.5f;
-            Vector3 tankYPosition = GameObject.Find(global::Boo.Lang.Runtime.RuntimeServices.op_Addition("Gas Tank ", ControlClick0.WhichElement[5])).transform.position;
+            GameObject.Find("Gas Tank " + ControlClick0.WhichElement[5]).transform.position = tankXPosition;
+            float tankY = GameObject.Find("Gas Tank " + ControlClick0.WhichElement[5]).transform.position.y - 1.5f;
+            Vector3 tankYPosition = GameObject.Find("Gas Tank " + ControlClick0.WhichElement[5]).transform.position;
             tankYPosition.y = tankY;
-            GameObject.Find(global::Boo.Lang.Runtime.RuntimeServices.op_Addition("Gas Tank ", ControlClick0.WhichElement[5])).transform.position = tankYPosition;
+            GameObject.Find("Gas Tank " + ControlClick0.WhichElement[5]).transform.position = tankYPosition;
         }
         else if (global::Boo.Lang.Runtime.RuntimeServices.ToBool(ControlClick6.MovingBackward6) && !(this.nextMove6 >= Time.time) && ControlClick6.FloorDivPos6 == 50)
         {

@@ -84,14 +84,14 @@ public class ControlClick7 : MonoBehaviour
             GameObject.Find("FloorPanel8").transform.position = panelYPosition;
             // The tank is found by name, "Gas Tank " followed by the id in slot 15. It is still in
             // slot 15 here because the tables change only once the slide ends.
-            float tankX = GameObject.Find(global::Boo.Lang.Runtime.RuntimeServices.op_Addition("Gas Tank ", ControlClick0.WhichElement[15])).transform.position.x - 2.8913f;
-            Vector3 tankXPosition = GameObject.Find(global::Boo.Lang.Runtime.RuntimeServices.op_Addition("Gas Tank ", ControlClick0.WhichElement[15])).transform.position;
+            float tankX = GameObject.Find("Gas Tank " + ControlClick0.WhichElement[15]).transform.position.x - 2.8913f;
+            Vector3 tankXPosition = GameObject.Find("Gas Tank " + ControlClick0.WhichElement[15]).transform.position;
             tankXPosition.x = tankX;
-            GameObject.Find(global::Boo.Lang.Runtime.RuntimeServices.op_Addition("Gas Tank ", ControlClick0.WhichElement[15])).transform.position = tankXPosition;
-            float tankY = GameObject.Find(global::Boo.Lang.Runtime.RuntimeServices.op_Addition("Gas Tank ", ControlClick0.WhichElement[15])).transform.position.y + 1.5f;
-            Vector3 tankYPosition = GameObject.Find(global::Boo.Lang.Runtime.RuntimeServices.op_Addition("Gas Tank ", ControlClick0.WhichElement[15])).transform.position;
+            GameObject.Find("Gas Tank " + ControlClick0.WhichElement[15]).transform.position = tankXPosition;
+            float tankY = GameObject.Find("Gas Tank " + ControlClick0.WhichElement[15]).transform.position.y + 1.5f;
+            Vector3 tankYPosition = GameObject.Find("Gas Tank " + ControlClick0.WhichElement[15]).transform.position;
             tankYPosition.y = tankY;
-            GameObject.Find(global::Boo.Lang.Runtime.RuntimeServices.op_Addition("Gas Tank ", ControlClick0.WhichElement[15])).transform.position = tankYPosition;
+            GameObject.Find("Gas Tank " + ControlClick0.WhichElement[15]).transform.position = tankYPosition;
         }
         else if (global::Boo.Lang.Runtime.RuntimeServices.ToBool(ControlClick7.MovingForward7) && !(this.nextMove7 >= Time.time) && ControlClick7.FloorDivPos7 == -50)
         {
@@ -123,14 +123,14 @@ public class ControlClick7 : MonoBehaviour
             GameObject.Find("FloorPanel8").transform.position = panelYPosition;
             // The tank is looked up by the id in slot 6, which still holds it until the slide
             // ends.
-            float tankX = GameObject.Find(global::Boo.Lang.Runtime.RuntimeServices.op_Addition("Gas Tank ", ControlClick0.WhichElement[6])).transform.position.x + 2.8913f;
-            Vector3 tankXPosition = GameObject.Find(global::Boo.Lang.Runtime.RuntimeServices.op_Addition("Gas Tank ", ControlClick0.WhichElement[6])).transform.position;
+            float tankX = GameObject.Find("Gas Tank " + ControlClick0.WhichElement[6]).transform.position.x + 2.8913f;
+            Vector3 tankXPosition = GameObject.Find("Gas Tank " + ControlClick0.WhichElement[6]).transform.position;
             tankXPosition.x = tankX;
-            GameObject.Find(global::Boo.Lang.Runtime.RuntimeServices.op_Addition("Gas Tank ", ControlClick0.WhichElement[6])).transform.position = tankXPosition;
-            float tankY = GameObject.Find(global::Boo.Lang.Runtime.RuntimeServices.op_Addition("Gas Tank ", ControlClick0.WhichElement[6])).transform.position.y - 1.5f;
-            Vector3 tankYPosition = GameObject.Find(global::Boo.Lang.Runtime.RuntimeServices.op_Addition("Gas Tank ", ControlClick0.WhichElement[6])).transform.position;
+            GameObject.Find("Gas Tank " + ControlClick0.WhichElement[6]).transform.position = tankXPosition;
+            float tankY = GameObject.Find("Gas Tank " + ControlClick0.WhichElement[6]).transform.position.y - 1.5f;
+            Vector3 tankYPosition = GameObject.Find("Gas Tank " + ControlClick0.WhichElement[6]).transform.position;
             tankYPosition.y = tankY;
-            GameObject.Find(global::Boo.Lang.Runtime.RuntimeServices.op_Addition("Gas Tank ", ControlClick0.WhichElement[6])).transform.position = tankYPosition;
+            GameObject.Find("Gas Tank " + ControlClick0.WhichElement[6]).transform.position = tankYPosition;
         }
         else if (global::Boo.Lang.Runtime.RuntimeServices.ToBool(ControlClick7.MovingBackward7) && !(this.nextMove7 >= Time.time) && ControlClick7.FloorDivPos7 == 50)
         {

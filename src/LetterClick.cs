@@ -64,8 +64,8 @@ public class LetterClick : MonoBehaviour
 			{
 				// This loop reuses the shared static fields as scratch space, so they hold the
 				// last tagged tile's values until they are overwritten a few lines below.
-				LetterClicked = GameObject.FindWithTag(RuntimeServices.op_Addition("Object", i)).name.Substring(11, 2);
-				TotalString = GameObject.FindWithTag(RuntimeServices.op_Addition("Object", i)).name.Substring(14, 2);
+				LetterClicked = GameObject.FindWithTag("Object" + i).name.Substring(11, 2);
+				TotalString = GameObject.FindWithTag("Object" + i).name.Substring(14, 2);
 				// int.Parse throws if these two characters are not digits, which ties the object
 				// naming scheme to this code.
 				TotalInt = int.Parse((string)TotalString);
@@ -74,7 +74,7 @@ public class LetterClick : MonoBehaviour
 					// Pieces are named "GameObject_<slot>_<count>_<index>", for example
 					// "GameObject_07_03_0" to "GameObject_07_03_2" when TotalString is "03". If
 					// any piece is missing, Find returns null and the access throws.
-					GameObject.Find(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("GameObject_", LetterClicked), "_"), TotalString), "_"), j)).renderer.material = (Material)Resources.Load("10 - Default");
+					GameObject.Find("GameObject_" + LetterClicked + "_" + TotalString + "_" + j).renderer.material = (Material)Resources.Load("10 - Default");
 				}
 			}
 			// These must run after the reset loop: they replace the scratch values it left with
@@ -171,7 +171,7 @@ public class LetterClick : MonoBehaviour
 						// Letter pieces are named "Text49_<slot>_<count>_<index>", and each piece
 						// gets the material whose resource name is the letter itself. A missing
 						// piece or resource throws on the access.
-						GameObject.Find(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Text49_", LetterClicked), "_"), TotalString), "_"), i)).renderer.material = (Material)Resources.Load("A");
+						GameObject.Find("Text49_" + LetterClicked + "_" + TotalString + "_" + i).renderer.material = (Material)Resources.Load("A");
 					}
 				}
 			}
@@ -182,7 +182,7 @@ public class LetterClick : MonoBehaviour
 				{
 					for (int j = 0; j < TotalInt; j++)
 					{
-						GameObject.Find(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Text49_", LetterClicked), "_"), TotalString), "_"), j)).renderer.material = (Material)Resources.Load("B");
+						GameObject.Find("Text49_" + LetterClicked + "_" + TotalString + "_" + j).renderer.material = (Material)Resources.Load("B");
 					}
 				}
 			}
@@ -193,7 +193,7 @@ public class LetterClick : MonoBehaviour
 				{
 					for (int k = 0; k < TotalInt; k++)
 					{
-						GameObject.Find(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Text49_", LetterClicked), "_"), TotalString), "_"), k)).renderer.material = (Material)Resources.Load("C");
+						GameObject.Find("Text49_" + LetterClicked + "_" + TotalString + "_" + k).renderer.material = (Material)Resources.Load("C");
 					}
 				}
 			}
@@ -204,7 +204,7 @@ public class LetterClick : MonoBehaviour
 				{
 					for (int l = 0; l < TotalInt; l++)
 					{
-						GameObject.Find(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Text49_", LetterClicked), "_"), TotalString), "_"), l)).renderer.material = (Material)Resources.Load("D");
+						GameObject.Find("Text49_" + LetterClicked + "_" + TotalString + "_" + l).renderer.material = (Material)Resources.Load("D");
 					}
 				}
 			}
@@ -215,7 +215,7 @@ public class LetterClick : MonoBehaviour
 				{
 					for (int m = 0; m < TotalInt; m++)
 					{
-						GameObject.Find(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Text49_", LetterClicked), "_"), TotalString), "_"), m)).renderer.material = (Material)Resources.Load("E");
+						GameObject.Find("Text49_" + LetterClicked + "_" + TotalString + "_" + m).renderer.material = (Material)Resources.Load("E");
 					}
 				}
 			}
@@ -226,7 +226,7 @@ public class LetterClick : MonoBehaviour
 				{
 					for (int n = 0; n < TotalInt; n++)
 					{
-						GameObject.Find(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Text49_", LetterClicked), "_"), TotalString), "_"), n)).renderer.material = (Material)Resources.Load("F");
+						GameObject.Find("Text49_" + LetterClicked + "_" + TotalString + "_" + n).renderer.material = (Material)Resources.Load("F");
 					}
 				}
 			}
@@ -237,7 +237,7 @@ public class LetterClick : MonoBehaviour
 				{
 					for (int i = 0; i < TotalInt; i++)
 					{
-						GameObject.Find(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Text49_", LetterClicked), "_"), TotalString), "_"), i)).renderer.material = (Material)Resources.Load("G");
+						GameObject.Find("Text49_" + LetterClicked + "_" + TotalString + "_" + i).renderer.material = (Material)Resources.Load("G");
 					}
 				}
 			}
@@ -248,7 +248,7 @@ public class LetterClick : MonoBehaviour
 				{
 					for (int i = 0; i < TotalInt; i++)
 					{
-						GameObject.Find(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Text49_", LetterClicked), "_"), TotalString), "_"), i)).renderer.material = (Material)Resources.Load("H");
+						GameObject.Find("Text49_" + LetterClicked + "_" + TotalString + "_" + i).renderer.material = (Material)Resources.Load("H");
 					}
 				}
 			}
@@ -259,7 +259,7 @@ public class LetterClick : MonoBehaviour
 				{
 					for (int i = 0; i < TotalInt; i++)
 					{
-						GameObject.Find(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Text49_", LetterClicked), "_"), TotalString), "_"), i)).renderer.material = (Material)Resources.Load("I");
+						GameObject.Find("Text49_" + LetterClicked + "_" + TotalString + "_" + i).renderer.material = (Material)Resources.Load("I");
 					}
 				}
 			}
@@ -270,7 +270,7 @@ public class LetterClick : MonoBehaviour
 				{
 					for (int i = 0; i < TotalInt; i++)
 					{
-						GameObject.Find(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Text49_", LetterClicked), "_"), TotalString), "_"), i)).renderer.material = (Material)Resources.Load("J");
+						GameObject.Find("Text49_" + LetterClicked + "_" + TotalString + "_" + i).renderer.material = (Material)Resources.Load("J");
 					}
 				}
 			}
@@ -281,7 +281,7 @@ public class LetterClick : MonoBehaviour
 				{
 					for (int i = 0; i < TotalInt; i++)
 					{
-						GameObject.Find(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Text49_", LetterClicked), "_"), TotalString), "_"), i)).renderer.material = (Material)Resources.Load("K");
+						GameObject.Find("Text49_" + LetterClicked + "_" + TotalString + "_" + i).renderer.material = (Material)Resources.Load("K");
 					}
 				}
 			}
@@ -292,7 +292,7 @@ public class LetterClick : MonoBehaviour
 				{
 					for (int i = 0; i < TotalInt; i++)
 					{
-						GameObject.Find(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Text49_", LetterClicked), "_"), TotalString), "_"), i)).renderer.material = (Material)Resources.Load("L");
+						GameObject.Find("Text49_" + LetterClicked + "_" + TotalString + "_" + i).renderer.material = (Material)Resources.Load("L");
 					}
 				}
 			}
@@ -303,7 +303,7 @@ public class LetterClick : MonoBehaviour
 				{
 					for (int i = 0; i < TotalInt; i++)
 					{
-						GameObject.Find(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Text49_", LetterClicked), "_"), TotalString), "_"), i)).renderer.material = (Material)Resources.Load("M");
+						GameObject.Find("Text49_" + LetterClicked + "_" + TotalString + "_" + i).renderer.material = (Material)Resources.Load("M");
 					}
 				}
 			}
@@ -314,7 +314,7 @@ public class LetterClick : MonoBehaviour
 				{
 					for (int i = 0; i < TotalInt; i++)
 					{
-						GameObject.Find(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Text49_", LetterClicked), "_"), TotalString), "_"), i)).renderer.material = (Material)Resources.Load("N");
+						GameObject.Find("Text49_" + LetterClicked + "_" + TotalString + "_" + i).renderer.material = (Material)Resources.Load("N");
 					}
 				}
 			}
@@ -325,7 +325,7 @@ public class LetterClick : MonoBehaviour
 				{
 					for (int i = 0; i < TotalInt; i++)
 					{
-						GameObject.Find(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Text49_", LetterClicked), "_"), TotalString), "_"), i)).renderer.material = (Material)Resources.Load("O");
+						GameObject.Find("Text49_" + LetterClicked + "_" + TotalString + "_" + i).renderer.material = (Material)Resources.Load("O");
 					}
 				}
 			}
@@ -336,7 +336,7 @@ public class LetterClick : MonoBehaviour
 				{
 					for (int i = 0; i < TotalInt; i++)
 					{
-						GameObject.Find(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Text49_", LetterClicked), "_"), TotalString), "_"), i)).renderer.material = (Material)Resources.Load("P");
+						GameObject.Find("Text49_" + LetterClicked + "_" + TotalString + "_" + i).renderer.material = (Material)Resources.Load("P");
 					}
 				}
 			}
@@ -347,7 +347,7 @@ public class LetterClick : MonoBehaviour
 				{
 					for (int i = 0; i < TotalInt; i++)
 					{
-						GameObject.Find(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Text49_", LetterClicked), "_"), TotalString), "_"), i)).renderer.material = (Material)Resources.Load("Q");
+						GameObject.Find("Text49_" + LetterClicked + "_" + TotalString + "_" + i).renderer.material = (Material)Resources.Load("Q");
 					}
 				}
 			}
@@ -358,7 +358,7 @@ public class LetterClick : MonoBehaviour
 				{
 					for (int i = 0; i < TotalInt; i++)
 					{
-						GameObject.Find(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Text49_", LetterClicked), "_"), TotalString), "_"), i)).renderer.material = (Material)Resources.Load("R");
+						GameObject.Find("Text49_" + LetterClicked + "_" + TotalString + "_" + i).renderer.material = (Material)Resources.Load("R");
 					}
 				}
 			}
@@ -369,7 +369,7 @@ public class LetterClick : MonoBehaviour
 				{
 					for (int i = 0; i < TotalInt; i++)
 					{
-						GameObject.Find(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Text49_", LetterClicked), "_"), TotalString), "_"), i)).renderer.material = (Material)Resources.Load("S");
+						GameObject.Find("Text49_" + LetterClicked + "_" + TotalString + "_" + i).renderer.material = (Material)Resources.Load("S");
 					}
 				}
 			}
@@ -380,7 +380,7 @@ public class LetterClick : MonoBehaviour
 				{
 					for (int i = 0; i < TotalInt; i++)
 					{
-						GameObject.Find(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Text49_", LetterClicked), "_"), TotalString), "_"), i)).renderer.material = (Material)Resources.Load("T");
+						GameObject.Find("Text49_" + LetterClicked + "_" + TotalString + "_" + i).renderer.material = (Material)Resources.Load("T");
 					}
 				}
 			}
@@ -391,7 +391,7 @@ public class LetterClick : MonoBehaviour
 				{
 					for (int i = 0; i < TotalInt; i++)
 					{
-						GameObject.Find(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Text49_", LetterClicked), "_"), TotalString), "_"), i)).renderer.material = (Material)Resources.Load("U");
+						GameObject.Find("Text49_" + LetterClicked + "_" + TotalString + "_" + i).renderer.material = (Material)Resources.Load("U");
 					}
 				}
 			}
@@ -402,7 +402,7 @@ public class LetterClick : MonoBehaviour
 				{
 					for (int i = 0; i < TotalInt; i++)
 					{
-						GameObject.Find(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Text49_", LetterClicked), "_"), TotalString), "_"), i)).renderer.material = (Material)Resources.Load("V");
+						GameObject.Find("Text49_" + LetterClicked + "_" + TotalString + "_" + i).renderer.material = (Material)Resources.Load("V");
 					}
 				}
 			}
@@ -413,7 +413,7 @@ public class LetterClick : MonoBehaviour
 				{
 					for (int i = 0; i < TotalInt; i++)
 					{
-						GameObject.Find(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Text49_", LetterClicked), "_"), TotalString), "_"), i)).renderer.material = (Material)Resources.Load("W");
+						GameObject.Find("Text49_" + LetterClicked + "_" + TotalString + "_" + i).renderer.material = (Material)Resources.Load("W");
 					}
 				}
 			}
@@ -424,7 +424,7 @@ public class LetterClick : MonoBehaviour
 				{
 					for (int i = 0; i < TotalInt; i++)
 					{
-						GameObject.Find(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Text49_", LetterClicked), "_"), TotalString), "_"), i)).renderer.material = (Material)Resources.Load("X");
+						GameObject.Find("Text49_" + LetterClicked + "_" + TotalString + "_" + i).renderer.material = (Material)Resources.Load("X");
 					}
 				}
 			}
@@ -435,7 +435,7 @@ public class LetterClick : MonoBehaviour
 				{
 					for (int i = 0; i < TotalInt; i++)
 					{
-						GameObject.Find(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Text49_", LetterClicked), "_"), TotalString), "_"), i)).renderer.material = (Material)Resources.Load("Y");
+						GameObject.Find("Text49_" + LetterClicked + "_" + TotalString + "_" + i).renderer.material = (Material)Resources.Load("Y");
 					}
 				}
 			}
@@ -446,7 +446,7 @@ public class LetterClick : MonoBehaviour
 				{
 					for (int i = 0; i < TotalInt; i++)
 					{
-						GameObject.Find(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Text49_", LetterClicked), "_"), TotalString), "_"), i)).renderer.material = (Material)Resources.Load("Z");
+						GameObject.Find("Text49_" + LetterClicked + "_" + TotalString + "_" + i).renderer.material = (Material)Resources.Load("Z");
 					}
 				}
 			}
@@ -457,7 +457,7 @@ public class LetterClick : MonoBehaviour
 				{
 					for (int i = 0; i < TotalInt; i++)
 					{
-						GameObject.Find(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Text49_", LetterClicked), "_"), TotalString), "_"), i)).renderer.material = (Material)Resources.Load("10 - Default");
+						GameObject.Find("Text49_" + LetterClicked + "_" + TotalString + "_" + i).renderer.material = (Material)Resources.Load("10 - Default");
 					}
 				}
 			}

@@ -7,19 +7,13 @@ public class SendClick : MonoBehaviour
 {
 	public object TempScore;
 	
-	private static string AsString(object value)
-	{
-		if (value is string) return (string)value;
-		return (string)RuntimeServices.Coerce(value, typeof(string));
-	}
-	
 	/// <summary>
 	/// Builds "GameObject_" + LetterClicked + "_" + TotalString + "_" + VersionClicked, the name of
 	/// the letter object picked last.
 	/// </summary>
 	private static string LetterObjectName()
 	{
-		return AsString(RuntimeServices.InvokeBinaryOperator("op_Addition", (object) RuntimeServices.InvokeBinaryOperator("op_Addition", (object) RuntimeServices.InvokeBinaryOperator("op_Addition", (object) RuntimeServices.InvokeBinaryOperator("op_Addition", (object) RuntimeServices.InvokeBinaryOperator("op_Addition", (object) "GameObject_", LetterClick.LetterClicked), (object) "_"), LetterClick.TotalString), (object) "_"), LetterClick.VersionClicked));
+		return "GameObject_" + LetterClick.LetterClicked + "_" + LetterClick.TotalString + "_" + LetterClick.VersionClicked;
 	}
 	
 	/// <summary>
@@ -69,31 +63,31 @@ public class SendClick : MonoBehaviour
 				// Tens digit when the hundreds digit is 1: for example, a score of 150 gives 150 /
 				// 10 - 10 = 5.
 				TempScore = ScreenClick.PlayerScore / 10 - 10;
-				GameObject.Find("Score3").renderer.material = (Material)Resources.Load(AsString(RuntimeServices.InvokeBinaryOperator("op_Addition", (object) string.Empty, TempScore)));
-				GameObject.Find("HintScore3").renderer.material = (Material)Resources.Load(AsString(RuntimeServices.InvokeBinaryOperator("op_Addition", (object) string.Empty, TempScore)));
+				GameObject.Find("Score3").renderer.material = (Material)Resources.Load(string.Empty + TempScore);
+				GameObject.Find("HintScore3").renderer.material = (Material)Resources.Load(string.Empty + TempScore);
 				GameObject.Find("Progress4").renderer.material = (Material)Resources.Load("8");
 			}
 			// Each hint used on this level moves its object down 100 units.
 			if (ScreenClick.Hint1[ScreenClick.CurrentLevel] == 1)
 			{
-				var temp03 = GameObject.Find(AsString(RuntimeServices.InvokeBinaryOperator("op_Addition", (object) "Hint", HintClick1.TempLevel1))).transform.position.y - 100;
-				var pos03 = GameObject.Find(AsString(RuntimeServices.InvokeBinaryOperator("op_Addition", (object) "Hint", HintClick1.TempLevel1))).transform.position;
+				var temp03 = GameObject.Find("Hint" + HintClick1.TempLevel1).transform.position.y - 100;
+				var pos03 = GameObject.Find("Hint" + HintClick1.TempLevel1).transform.position;
 				pos03.y = temp03;
-				GameObject.Find(AsString(RuntimeServices.InvokeBinaryOperator("op_Addition", (object) "Hint", HintClick1.TempLevel1))).transform.position = pos03;
+				GameObject.Find("Hint" + HintClick1.TempLevel1).transform.position = pos03;
 			}
 			if (ScreenClick.Hint2[ScreenClick.CurrentLevel] == 1)
 			{
-				var temp04 = GameObject.Find(AsString(RuntimeServices.InvokeBinaryOperator("op_Addition", (object) "Hint", HintClick2.TempLevel2))).transform.position.y - 100;
-				var pos04 = GameObject.Find(AsString(RuntimeServices.InvokeBinaryOperator("op_Addition", (object) "Hint", HintClick2.TempLevel2))).transform.position;
+				var temp04 = GameObject.Find("Hint" + HintClick2.TempLevel2).transform.position.y - 100;
+				var pos04 = GameObject.Find("Hint" + HintClick2.TempLevel2).transform.position;
 				pos04.y = temp04;
-				GameObject.Find(AsString(RuntimeServices.InvokeBinaryOperator("op_Addition", (object) "Hint", HintClick2.TempLevel2))).transform.position = pos04;
+				GameObject.Find("Hint" + HintClick2.TempLevel2).transform.position = pos04;
 			}
 			if (ScreenClick.Hint3[ScreenClick.CurrentLevel] == 1)
 			{
-				var temp05 = GameObject.Find(AsString(RuntimeServices.InvokeBinaryOperator("op_Addition", (object) "Hint", HintClick3.TempLevel3))).transform.position.y - 100;
-				var pos05 = GameObject.Find(AsString(RuntimeServices.InvokeBinaryOperator("op_Addition", (object) "Hint", HintClick3.TempLevel3))).transform.position;
+				var temp05 = GameObject.Find("Hint" + HintClick3.TempLevel3).transform.position.y - 100;
+				var pos05 = GameObject.Find("Hint" + HintClick3.TempLevel3).transform.position;
 				pos05.y = temp05;
-				GameObject.Find(AsString(RuntimeServices.InvokeBinaryOperator("op_Addition", (object) "Hint", HintClick3.TempLevel3))).transform.position = pos05;
+				GameObject.Find("Hint" + HintClick3.TempLevel3).transform.position = pos05;
 			}
 			// Sets the level to 1 after CurrentLevel indexed the hint flags, so the hint checks
 			// above read the level just solved.

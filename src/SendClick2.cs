@@ -9,12 +9,6 @@ public class SendClick2 : MonoBehaviour
 	
 	public object TempContent;
 	
-	private static string AsString(object value)
-	{
-		if (value is string) return (string)value;
-		return (string)RuntimeServices.Coerce(value, typeof(string));
-	}
-	
 	/// <summary>
 	/// Checks all 125 grid cells; a cell holding "1" counts as "0" before it is compared.
 	/// </summary>
@@ -34,9 +28,9 @@ public class SendClick2 : MonoBehaviour
 			for (ball = 0; ball < 25; ball++)
 			{
 				var temp = -500;
-				var pos1 = GameObject.Find(RuntimeServices.op_Addition("_GameObject_", (object) ball)).transform.position;
+				var pos1 = GameObject.Find("_GameObject_" + ball).transform.position;
 				pos1.x = temp;
-				GameObject.Find(RuntimeServices.op_Addition("_GameObject_", (object) ball)).transform.position = pos1;
+				GameObject.Find("_GameObject_" + ball).transform.position = pos1;
 			}
 			// Moves HELP and SEND to Y -1000.
 			var temp02 = -1000;
@@ -80,37 +74,37 @@ public class SendClick2 : MonoBehaviour
 			// PlayerScore / 100 is evaluated before FloorToInt sees it, so the floor only matters
 			// if the division gives a fraction.
 			TempScore2 = Mathf.FloorToInt(ScreenClick.PlayerScore / 100);
-			GameObject.Find("Score2").renderer.material = (Material)Resources.Load(RuntimeServices.op_Addition(string.Empty, (object) TempScore2));
-			GameObject.Find("HintScore2").renderer.material = (Material)Resources.Load(RuntimeServices.op_Addition(string.Empty, (object) TempScore2));
+			GameObject.Find("Score2").renderer.material = (Material)Resources.Load(string.Empty + TempScore2);
+			GameObject.Find("HintScore2").renderer.material = (Material)Resources.Load(string.Empty + TempScore2);
 			TempScore2 = Mathf.FloorToInt(ScreenClick.PlayerScore / 10 - TempScore2 * 10);
-			GameObject.Find("Score3").renderer.material = (Material)Resources.Load(RuntimeServices.op_Addition(string.Empty, (object) TempScore2));
-			GameObject.Find("HintScore3").renderer.material = (Material)Resources.Load(RuntimeServices.op_Addition(string.Empty, (object) TempScore2));
+			GameObject.Find("Score3").renderer.material = (Material)Resources.Load(string.Empty + TempScore2);
+			GameObject.Find("HintScore3").renderer.material = (Material)Resources.Load(string.Empty + TempScore2);
 			TempScore2 = 9 - TempScore2;
-			GameObject.Find("Progress6").renderer.material = (Material)Resources.Load(RuntimeServices.op_Addition(string.Empty, (object) TempScore2));
+			GameObject.Find("Progress6").renderer.material = (Material)Resources.Load(string.Empty + TempScore2);
 			TempScore2 = 9 - Mathf.FloorToInt(ScreenClick.PlayerScore / 100);
-			GameObject.Find("Progress4").renderer.material = (Material)Resources.Load(RuntimeServices.op_Addition(string.Empty, (object) TempScore2));
+			GameObject.Find("Progress4").renderer.material = (Material)Resources.Load(string.Empty + TempScore2);
 			// Moves each hint used on level CurrentLevel down 100 units; the level only changes to
 			// 2 after these checks.
 			if (ScreenClick.Hint1[ScreenClick.CurrentLevel] == 1)
 			{
-				var temp09 = GameObject.Find(AsString(RuntimeServices.InvokeBinaryOperator("op_Addition", (object) "Hint", HintClick1.TempLevel1))).transform.position.y - 100;
-				var pos09 = GameObject.Find(AsString(RuntimeServices.InvokeBinaryOperator("op_Addition", (object) "Hint", HintClick1.TempLevel1))).transform.position;
+				var temp09 = GameObject.Find("Hint" + HintClick1.TempLevel1).transform.position.y - 100;
+				var pos09 = GameObject.Find("Hint" + HintClick1.TempLevel1).transform.position;
 				pos09.y = temp09;
-				GameObject.Find(AsString(RuntimeServices.InvokeBinaryOperator("op_Addition", (object) "Hint", HintClick1.TempLevel1))).transform.position = pos09;
+				GameObject.Find("Hint" + HintClick1.TempLevel1).transform.position = pos09;
 			}
 			if (ScreenClick.Hint2[ScreenClick.CurrentLevel] == 1)
 			{
-				var temp010 = GameObject.Find(AsString(RuntimeServices.InvokeBinaryOperator("op_Addition", (object) "Hint", HintClick2.TempLevel2))).transform.position.y - 100;
-				var pos010 = GameObject.Find(AsString(RuntimeServices.InvokeBinaryOperator("op_Addition", (object) "Hint", HintClick2.TempLevel2))).transform.position;
+				var temp010 = GameObject.Find("Hint" + HintClick2.TempLevel2).transform.position.y - 100;
+				var pos010 = GameObject.Find("Hint" + HintClick2.TempLevel2).transform.position;
 				pos010.y = temp010;
-				GameObject.Find(AsString(RuntimeServices.InvokeBinaryOperator("op_Addition", (object) "Hint", HintClick2.TempLevel2))).transform.position = pos010;
+				GameObject.Find("Hint" + HintClick2.TempLevel2).transform.position = pos010;
 			}
 			if (ScreenClick.Hint3[ScreenClick.CurrentLevel] == 1)
 			{
-				var temp011 = GameObject.Find(AsString(RuntimeServices.InvokeBinaryOperator("op_Addition", (object) "Hint", HintClick3.TempLevel3))).transform.position.y - 100;
-				var pos011 = GameObject.Find(AsString(RuntimeServices.InvokeBinaryOperator("op_Addition", (object) "Hint", HintClick3.TempLevel3))).transform.position;
+				var temp011 = GameObject.Find("Hint" + HintClick3.TempLevel3).transform.position.y - 100;
+				var pos011 = GameObject.Find("Hint" + HintClick3.TempLevel3).transform.position;
 				pos011.y = temp011;
-				GameObject.Find(AsString(RuntimeServices.InvokeBinaryOperator("op_Addition", (object) "Hint", HintClick3.TempLevel3))).transform.position = pos011;
+				GameObject.Find("Hint" + HintClick3.TempLevel3).transform.position = pos011;
 			}
 			ScreenClick.CurrentLevel = 2;
 			GameObject.Find("Progress2").renderer.material = (Material)Resources.Load("6");

@@ -21,19 +21,6 @@ namespace Boo.Lang.Runtime
 			return object.Equals(lhs, rhs);
 		}
 
-		public static string op_Addition(string lhs, object rhs)
-		{
-			return lhs + rhs;
-		}
-
-		/// <summary>
-		/// The scripts call it only for "op_Addition" on strings, which joins the two values.
-		/// </summary>
-		public static object InvokeBinaryOperator(string operatorName, object lhs, object rhs)
-		{
-			return string.Concat(lhs, rhs);
-		}
-
 		public static object Coerce(object value, Type toType)
 		{
 			return Convert.ChangeType(value, toType);
