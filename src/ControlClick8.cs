@@ -74,24 +74,24 @@ public class ControlClick8 : MonoBehaviour
             nextMove8 = Time.time + 0.025f;
             // Ten steps of -2.8913 x and +1.5 y move the panel by -28.913 x and +15 y in all; the
             // backward branch reverses this exactly.
-            float _76 = (GameObject.Find("FloorPanel9").transform.position.x + -2.8913f);
-            Vector3 _77 = GameObject.Find("FloorPanel9").transform.position;
-            _77.x = _76;
-            GameObject.Find("FloorPanel9").transform.position = _77;
-            float _79 = (GameObject.Find("FloorPanel9").transform.position.y + 1.5f);
-            Vector3 _80 = GameObject.Find("FloorPanel9").transform.position;
-            _80.y = _79;
-            GameObject.Find("FloorPanel9").transform.position = _80;
+            float panelX = (GameObject.Find("FloorPanel9").transform.position.x + -2.8913f);
+            Vector3 panelXPosition = GameObject.Find("FloorPanel9").transform.position;
+            panelXPosition.x = panelX;
+            GameObject.Find("FloorPanel9").transform.position = panelXPosition;
+            float panelY = (GameObject.Find("FloorPanel9").transform.position.y + 1.5f);
+            Vector3 panelYPosition = GameObject.Find("FloorPanel9").transform.position;
+            panelYPosition.y = panelY;
+            GameObject.Find("FloorPanel9").transform.position = panelYPosition;
             // The tank is found by name from the element number, so a scene object named "Gas Tank
             // N" must exist for every element that can sit in slot 16.
-            float _81 = (GameObject.Find("Gas Tank " + ControlClick0.WhichElement[16]).transform.position.x + -2.8913f);
-            Vector3 _82 = GameObject.Find("Gas Tank " + ControlClick0.WhichElement[16]).transform.position;
-            _82.x = _81;
-            GameObject.Find("Gas Tank " + ControlClick0.WhichElement[16]).transform.position = _82;
-            float _84 = (GameObject.Find("Gas Tank " + ControlClick0.WhichElement[16]).transform.position.y + 1.5f);
-            Vector3 _85 = GameObject.Find("Gas Tank " + ControlClick0.WhichElement[16]).transform.position;
-            _85.y = _84;
-            GameObject.Find("Gas Tank " + ControlClick0.WhichElement[16]).transform.position = _85;
+            float tankX = (GameObject.Find("Gas Tank " + ControlClick0.WhichElement[16]).transform.position.x + -2.8913f);
+            Vector3 tankXPosition = GameObject.Find("Gas Tank " + ControlClick0.WhichElement[16]).transform.position;
+            tankXPosition.x = tankX;
+            GameObject.Find("Gas Tank " + ControlClick0.WhichElement[16]).transform.position = tankXPosition;
+            float tankY = (GameObject.Find("Gas Tank " + ControlClick0.WhichElement[16]).transform.position.y + 1.5f);
+            Vector3 tankYPosition = GameObject.Find("Gas Tank " + ControlClick0.WhichElement[16]).transform.position;
+            tankYPosition.y = tankY;
+            GameObject.Find("Gas Tank " + ControlClick0.WhichElement[16]).transform.position = tankYPosition;
         }
         else if (object.Equals(MovingForward8, true) && (nextMove8 < Time.time) && (FloorDivPos8 == -50))
         {
@@ -111,23 +111,23 @@ public class ControlClick8 : MonoBehaviour
         {
             FloorDivPos8 += 5;
             nextMove8 = Time.time + 0.025f;
-            float _88 = (GameObject.Find("FloorPanel9").transform.position.x + 2.8913f);
-            Vector3 _89 = GameObject.Find("FloorPanel9").transform.position;
-            _89.x = _88;
-            GameObject.Find("FloorPanel9").transform.position = _89;
-            float _91 = (GameObject.Find("FloorPanel9").transform.position.y - 1.5f);
-            Vector3 _92 = GameObject.Find("FloorPanel9").transform.position;
-            _92.y = _91;
-            GameObject.Find("FloorPanel9").transform.position = _92;
+            float panelX = (GameObject.Find("FloorPanel9").transform.position.x + 2.8913f);
+            Vector3 panelXPosition = GameObject.Find("FloorPanel9").transform.position;
+            panelXPosition.x = panelX;
+            GameObject.Find("FloorPanel9").transform.position = panelXPosition;
+            float panelY = (GameObject.Find("FloorPanel9").transform.position.y - 1.5f);
+            Vector3 panelYPosition = GameObject.Find("FloorPanel9").transform.position;
+            panelYPosition.y = panelY;
+            GameObject.Find("FloorPanel9").transform.position = panelYPosition;
             // Going back, the tank is still recorded in slot 7 until the slide completes.
-            float _93 = (GameObject.Find("Gas Tank " + ControlClick0.WhichElement[7]).transform.position.x + 2.8913f);
-            Vector3 _94 = GameObject.Find("Gas Tank " + ControlClick0.WhichElement[7]).transform.position;
-            _94.x = _93;
-            GameObject.Find("Gas Tank " + ControlClick0.WhichElement[7]).transform.position = _94;
-            float _96 = (GameObject.Find("Gas Tank " + ControlClick0.WhichElement[7]).transform.position.y - 1.5f);
-            Vector3 _97 = GameObject.Find("Gas Tank " + ControlClick0.WhichElement[7]).transform.position;
-            _97.y = _96;
-            GameObject.Find("Gas Tank " + ControlClick0.WhichElement[7]).transform.position = _97;
+            float tankX = (GameObject.Find("Gas Tank " + ControlClick0.WhichElement[7]).transform.position.x + 2.8913f);
+            Vector3 tankXPosition = GameObject.Find("Gas Tank " + ControlClick0.WhichElement[7]).transform.position;
+            tankXPosition.x = tankX;
+            GameObject.Find("Gas Tank " + ControlClick0.WhichElement[7]).transform.position = tankXPosition;
+            float tankY = (GameObject.Find("Gas Tank " + ControlClick0.WhichElement[7]).transform.position.y - 1.5f);
+            Vector3 tankYPosition = GameObject.Find("Gas Tank " + ControlClick0.WhichElement[7]).transform.position;
+            tankYPosition.y = tankY;
+            GameObject.Find("Gas Tank " + ControlClick0.WhichElement[7]).transform.position = tankYPosition;
         }
         else if (object.Equals(MovingBackward8, true) && (nextMove8 < Time.time) && (FloorDivPos8 == 50))
         {

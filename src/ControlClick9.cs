@@ -68,24 +68,24 @@ public class ControlClick9 : MonoBehaviour
             nextMove9 = Time.time + 0.025f;
             // Over the 10 steps the total offset is -28.913 x and +15 y; the backward branch
             // undoes it.
-            float _116 = (GameObject.Find("FloorPanel10").transform.position.x + -2.8913f);
-            Vector3 _117 = GameObject.Find("FloorPanel10").transform.position;
-            _117.x = _116;
-            GameObject.Find("FloorPanel10").transform.position = _117;
-            float _119 = (GameObject.Find("FloorPanel10").transform.position.y + 1.5f);
-            Vector3 _120 = GameObject.Find("FloorPanel10").transform.position;
-            _120.y = _119;
-            GameObject.Find("FloorPanel10").transform.position = _120;
+            float panelX = (GameObject.Find("FloorPanel10").transform.position.x + -2.8913f);
+            Vector3 panelXPosition = GameObject.Find("FloorPanel10").transform.position;
+            panelXPosition.x = panelX;
+            GameObject.Find("FloorPanel10").transform.position = panelXPosition;
+            float panelY = (GameObject.Find("FloorPanel10").transform.position.y + 1.5f);
+            Vector3 panelYPosition = GameObject.Find("FloorPanel10").transform.position;
+            panelYPosition.y = panelY;
+            GameObject.Find("FloorPanel10").transform.position = panelYPosition;
             // Tank lookup by name depends on WhichElement[17] still holding the moving tank until
             // the final branch.
-            float _121 = (GameObject.Find("Gas Tank " + ControlClick0.WhichElement[17]).transform.position.x + -2.8913f);
-            Vector3 _122 = GameObject.Find("Gas Tank " + ControlClick0.WhichElement[17]).transform.position;
-            _122.x = _121;
-            GameObject.Find("Gas Tank " + ControlClick0.WhichElement[17]).transform.position = _122;
-            float _124 = (GameObject.Find("Gas Tank " + ControlClick0.WhichElement[17]).transform.position.y + 1.5f);
-            Vector3 _125 = GameObject.Find("Gas Tank " + ControlClick0.WhichElement[17]).transform.position;
-            _125.y = _124;
-            GameObject.Find("Gas Tank " + ControlClick0.WhichElement[17]).transform.position = _125;
+            float tankX = (GameObject.Find("Gas Tank " + ControlClick0.WhichElement[17]).transform.position.x + -2.8913f);
+            Vector3 tankXPosition = GameObject.Find("Gas Tank " + ControlClick0.WhichElement[17]).transform.position;
+            tankXPosition.x = tankX;
+            GameObject.Find("Gas Tank " + ControlClick0.WhichElement[17]).transform.position = tankXPosition;
+            float tankY = (GameObject.Find("Gas Tank " + ControlClick0.WhichElement[17]).transform.position.y + 1.5f);
+            Vector3 tankYPosition = GameObject.Find("Gas Tank " + ControlClick0.WhichElement[17]).transform.position;
+            tankYPosition.y = tankY;
+            GameObject.Find("Gas Tank " + ControlClick0.WhichElement[17]).transform.position = tankYPosition;
         }
         else if (object.Equals(MovingForward9, true) && (nextMove9 < Time.time) && (FloorDivPos9 == -50))
         {
@@ -104,23 +104,23 @@ public class ControlClick9 : MonoBehaviour
         {
             FloorDivPos9 += 5;
             nextMove9 = Time.time + 0.025f;
-            float _128 = (GameObject.Find("FloorPanel10").transform.position.x + 2.8913f);
-            Vector3 _129 = GameObject.Find("FloorPanel10").transform.position;
-            _129.x = _128;
-            GameObject.Find("FloorPanel10").transform.position = _129;
-            float _131 = (GameObject.Find("FloorPanel10").transform.position.y - 1.5f);
-            Vector3 _132 = GameObject.Find("FloorPanel10").transform.position;
-            _132.y = _131;
-            GameObject.Find("FloorPanel10").transform.position = _132;
+            float panelX = (GameObject.Find("FloorPanel10").transform.position.x + 2.8913f);
+            Vector3 panelXPosition = GameObject.Find("FloorPanel10").transform.position;
+            panelXPosition.x = panelX;
+            GameObject.Find("FloorPanel10").transform.position = panelXPosition;
+            float panelY = (GameObject.Find("FloorPanel10").transform.position.y - 1.5f);
+            Vector3 panelYPosition = GameObject.Find("FloorPanel10").transform.position;
+            panelYPosition.y = panelY;
+            GameObject.Find("FloorPanel10").transform.position = panelYPosition;
             // While sliding back the tank id is still read from slot 8.
-            float _133 = (GameObject.Find("Gas Tank " + ControlClick0.WhichElement[8]).transform.position.x + 2.8913f);
-            Vector3 _134 = GameObject.Find("Gas Tank " + ControlClick0.WhichElement[8]).transform.position;
-            _134.x = _133;
-            GameObject.Find("Gas Tank " + ControlClick0.WhichElement[8]).transform.position = _134;
-            float _136 = (GameObject.Find("Gas Tank " + ControlClick0.WhichElement[8]).transform.position.y - 1.5f);
-            Vector3 _137 = GameObject.Find("Gas Tank " + ControlClick0.WhichElement[8]).transform.position;
-            _137.y = _136;
-            GameObject.Find("Gas Tank " + ControlClick0.WhichElement[8]).transform.position = _137;
+            float tankX = (GameObject.Find("Gas Tank " + ControlClick0.WhichElement[8]).transform.position.x + 2.8913f);
+            Vector3 tankXPosition = GameObject.Find("Gas Tank " + ControlClick0.WhichElement[8]).transform.position;
+            tankXPosition.x = tankX;
+            GameObject.Find("Gas Tank " + ControlClick0.WhichElement[8]).transform.position = tankXPosition;
+            float tankY = (GameObject.Find("Gas Tank " + ControlClick0.WhichElement[8]).transform.position.y - 1.5f);
+            Vector3 tankYPosition = GameObject.Find("Gas Tank " + ControlClick0.WhichElement[8]).transform.position;
+            tankYPosition.y = tankY;
+            GameObject.Find("Gas Tank " + ControlClick0.WhichElement[8]).transform.position = tankYPosition;
         }
         else if (object.Equals(MovingBackward9, true) && (nextMove9 < Time.time) && (FloorDivPos9 == 50))
         {

@@ -12,23 +12,19 @@ public class CreditsScript : MonoBehaviour
             ScreenClick.Menu2Down = false;
             ScreenClick.Menu3Down = false;
             // CREDITS takes MENU's current x and y before MENU is moved, so this order matters.
-            float _155 = GameObject.Find("MENU").transform.position.x;
-            Vector3 _156 = GameObject.Find("CREDITS").transform.position;
-            _156.x = _155;
-            GameObject.Find("CREDITS").transform.position = _156;
-            float _158 = GameObject.Find("MENU").transform.position.y;
-            Vector3 _159 = GameObject.Find("CREDITS").transform.position;
-            _159.y = _158;
-            GameObject.Find("CREDITS").transform.position = _159;
+            Vector3 creditsPosition = GameObject.Find("CREDITS").transform.position;
+            creditsPosition.x = GameObject.Find("MENU").transform.position.x;
+            GameObject.Find("CREDITS").transform.position = creditsPosition;
+            creditsPosition = GameObject.Find("CREDITS").transform.position;
+            creditsPosition.y = GameObject.Find("MENU").transform.position.y;
+            GameObject.Find("CREDITS").transform.position = creditsPosition;
             // Parks MENU at (-575, 200), which moves it away from where CREDITS now sits.
-            int _161 = -575;
-            Vector3 _162 = GameObject.Find("MENU").transform.position;
-            _162.x = _161;
-            GameObject.Find("MENU").transform.position = _162;
-            int _164 = 200;
-            Vector3 _165 = GameObject.Find("MENU").transform.position;
-            _165.y = _164;
-            GameObject.Find("MENU").transform.position = _165;
+            Vector3 menuPosition = GameObject.Find("MENU").transform.position;
+            menuPosition.x = -575;
+            GameObject.Find("MENU").transform.position = menuPosition;
+            menuPosition = GameObject.Find("MENU").transform.position;
+            menuPosition.y = 200;
+            GameObject.Find("MENU").transform.position = menuPosition;
         }
     }
     public virtual void Main() { }
