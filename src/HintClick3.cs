@@ -22,25 +22,17 @@ public class HintClick3 : MonoBehaviour
 		// Every third hint starts 100 units below its placed position; OnMouseDown raises it by
 		// the same amount.
 		Vector3 position = GameObject.Find("Hint3").transform.position;
-		float num = GameObject.Find("Hint3").transform.position.y - 100;
-		position.y = num;
-		Vector3 position2 = position;
-		GameObject.Find("Hint3").transform.position = position2;
+		position.y -= 100;
+		GameObject.Find("Hint3").transform.position = position;
 		position = GameObject.Find("Hint6").transform.position;
-		num = GameObject.Find("Hint6").transform.position.y - 100;
-		position.y = num;
-		position2 = position;
-		GameObject.Find("Hint6").transform.position = position2;
+		position.y -= 100;
+		GameObject.Find("Hint6").transform.position = position;
 		position = GameObject.Find("Hint9").transform.position;
-		num = GameObject.Find("Hint9").transform.position.y - 100;
-		position.y = num;
-		position2 = position;
-		GameObject.Find("Hint9").transform.position = position2;
+		position.y -= 100;
+		GameObject.Find("Hint9").transform.position = position;
 		position = GameObject.Find("Hint12").transform.position;
-		num = GameObject.Find("Hint12").transform.position.y - 100;
-		position.y = num;
-		position2 = position;
-		GameObject.Find("Hint12").transform.position = position2;
+		position.y -= 100;
+		GameObject.Find("Hint12").transform.position = position;
 	}
 
 	public virtual void OnMouseDown()
@@ -53,10 +45,8 @@ public class HintClick3 : MonoBehaviour
 			Vector3 position = GameObject.Find("Hint" + TempLevel3).transform.position;
 			// Raising by 100 undoes the 100 lowering applied in Start, returning the hint into
 			// view.
-			float num = GameObject.Find("Hint" + TempLevel3).transform.position.y + 100;
-			position.y = num;
-			Vector3 position2 = position;
-			GameObject.Find("Hint" + TempLevel3).transform.position = position2;
+			position.y += 100;
+			GameObject.Find("Hint" + TempLevel3).transform.position = position;
 			ScreenClick.PlayerScore -= 30;
 			// Hundreds digit of the score; a score of 470 gives 4.
 			TempScore7 = Mathf.FloorToInt(ScreenClick.PlayerScore / 100);
