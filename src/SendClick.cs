@@ -30,14 +30,12 @@ public class SendClick : MonoBehaviour
 			GameObject.Find("ScrollButtons").renderer.material = (Material)Resources.Load("ScrollButtonsDown");
 			// X and Y are set in two separate writes, since a Transform position is a copy and
 			// must be assigned back whole.
-			var temp = 1000;
-			var pos1 = GameObject.Find("Main Camera").transform.position;
-			pos1.x = temp;
-			GameObject.Find("Main Camera").transform.position = pos1;
-			var temp02 = 250;
-			var pos02 = GameObject.Find("Main Camera").transform.position;
-			pos02.y = temp02;
-			GameObject.Find("Main Camera").transform.position = pos02;
+			var cameraPosition = GameObject.Find("Main Camera").transform.position;
+			cameraPosition.x = 1000;
+			GameObject.Find("Main Camera").transform.position = cameraPosition;
+			cameraPosition = GameObject.Find("Main Camera").transform.position;
+			cameraPosition.y = 250;
+			GameObject.Find("Main Camera").transform.position = cameraPosition;
 			// The stored camera position is reset along with the transform so the scroll buttons'
 			// range checks match the new view.
 			ScreenClick.CameraPosX = -650;
@@ -70,24 +68,21 @@ public class SendClick : MonoBehaviour
 			// Each hint used on this level moves its object down 100 units.
 			if (ScreenClick.Hint1[ScreenClick.CurrentLevel] == 1)
 			{
-				var temp03 = GameObject.Find("Hint" + HintClick1.TempLevel1).transform.position.y - 100;
-				var pos03 = GameObject.Find("Hint" + HintClick1.TempLevel1).transform.position;
-				pos03.y = temp03;
-				GameObject.Find("Hint" + HintClick1.TempLevel1).transform.position = pos03;
+				var hintPosition = GameObject.Find("Hint" + HintClick1.TempLevel1).transform.position;
+				hintPosition.y -= 100;
+				GameObject.Find("Hint" + HintClick1.TempLevel1).transform.position = hintPosition;
 			}
 			if (ScreenClick.Hint2[ScreenClick.CurrentLevel] == 1)
 			{
-				var temp04 = GameObject.Find("Hint" + HintClick2.TempLevel2).transform.position.y - 100;
-				var pos04 = GameObject.Find("Hint" + HintClick2.TempLevel2).transform.position;
-				pos04.y = temp04;
-				GameObject.Find("Hint" + HintClick2.TempLevel2).transform.position = pos04;
+				var hintPosition = GameObject.Find("Hint" + HintClick2.TempLevel2).transform.position;
+				hintPosition.y -= 100;
+				GameObject.Find("Hint" + HintClick2.TempLevel2).transform.position = hintPosition;
 			}
 			if (ScreenClick.Hint3[ScreenClick.CurrentLevel] == 1)
 			{
-				var temp05 = GameObject.Find("Hint" + HintClick3.TempLevel3).transform.position.y - 100;
-				var pos05 = GameObject.Find("Hint" + HintClick3.TempLevel3).transform.position;
-				pos05.y = temp05;
-				GameObject.Find("Hint" + HintClick3.TempLevel3).transform.position = pos05;
+				var hintPosition = GameObject.Find("Hint" + HintClick3.TempLevel3).transform.position;
+				hintPosition.y -= 100;
+				GameObject.Find("Hint" + HintClick3.TempLevel3).transform.position = hintPosition;
 			}
 			// Sets the level to 1 after CurrentLevel indexed the hint flags, so the hint checks
 			// above read the level just solved.
@@ -101,43 +96,37 @@ public class SendClick : MonoBehaviour
 			{
 				GameObject.Find("ScrollButtons").renderer.material = (Material)Resources.Load("ScrollButtonsDown");
 				GameObject.Find("Cube1").renderer.material = (Material)Resources.Load("email1e");
-				var temp06 = -160;
-				var pos06 = GameObject.Find("Main Camera").transform.position;
-				pos06.x = temp06;
-				GameObject.Find("Main Camera").transform.position = pos06;
-				var temp07 = 250;
-				var pos07 = GameObject.Find("Main Camera").transform.position;
-				pos07.y = temp07;
-				GameObject.Find("Main Camera").transform.position = pos07;
+				var cameraPosition = GameObject.Find("Main Camera").transform.position;
+				cameraPosition.x = -160;
+				GameObject.Find("Main Camera").transform.position = cameraPosition;
+				cameraPosition = GameObject.Find("Main Camera").transform.position;
+				cameraPosition.y = 250;
+				GameObject.Find("Main Camera").transform.position = cameraPosition;
 				// The brackets from -420 to -360 run in order, so the first bracket that holds
 				// decides the new X of the selected letter.
 				if (RuntimeServices.ToBool(LetterClick.VersionClicked) && !(GameObject.Find(LetterObjectName()).transform.position.x >= -420))
 				{
-					var temp08 = -431;
-					var pos08 = GameObject.Find(LetterObjectName()).transform.position;
-					pos08.x = temp08;
-					GameObject.Find(LetterObjectName()).transform.position = pos08;
+					var letterPosition = GameObject.Find(LetterObjectName()).transform.position;
+					letterPosition.x = -431;
+					GameObject.Find(LetterObjectName()).transform.position = letterPosition;
 				}
 				else if (RuntimeServices.ToBool(LetterClick.VersionClicked) && !(GameObject.Find(LetterObjectName()).transform.position.x >= -400))
 				{
-					var temp09 = -411.36f;
-					var pos09 = GameObject.Find(LetterObjectName()).transform.position;
-					pos09.x = temp09;
-					GameObject.Find(LetterObjectName()).transform.position = pos09;
+					var letterPosition = GameObject.Find(LetterObjectName()).transform.position;
+					letterPosition.x = -411.36f;
+					GameObject.Find(LetterObjectName()).transform.position = letterPosition;
 				}
 				else if (RuntimeServices.ToBool(LetterClick.VersionClicked) && !(GameObject.Find(LetterObjectName()).transform.position.x >= -380))
 				{
-					var temp10 = -394;
-					var pos10 = GameObject.Find(LetterObjectName()).transform.position;
-					pos10.x = temp10;
-					GameObject.Find(LetterObjectName()).transform.position = pos10;
+					var letterPosition = GameObject.Find(LetterObjectName()).transform.position;
+					letterPosition.x = -394;
+					GameObject.Find(LetterObjectName()).transform.position = letterPosition;
 				}
 				else if (RuntimeServices.ToBool(LetterClick.VersionClicked) && !(GameObject.Find(LetterObjectName()).transform.position.x >= -360))
 				{
-					var temp11 = -376.36f;
-					var pos11 = GameObject.Find(LetterObjectName()).transform.position;
-					pos11.x = temp11;
-					GameObject.Find(LetterObjectName()).transform.position = pos11;
+					var letterPosition = GameObject.Find(LetterObjectName()).transform.position;
+					letterPosition.x = -376.36f;
+					GameObject.Find(LetterObjectName()).transform.position = letterPosition;
 				}
 				ScreenClick.CameraPosX = -650;
 				ScreenClick.CameraPosY = 0;

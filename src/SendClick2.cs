@@ -27,43 +27,35 @@ public class SendClick2 : MonoBehaviour
 			int ball;
 			for (ball = 0; ball < 25; ball++)
 			{
-				var temp = -500;
-				var pos1 = GameObject.Find("_GameObject_" + ball).transform.position;
-				pos1.x = temp;
-				GameObject.Find("_GameObject_" + ball).transform.position = pos1;
+				var letterPosition = GameObject.Find("_GameObject_" + ball).transform.position;
+				letterPosition.x = -500;
+				GameObject.Find("_GameObject_" + ball).transform.position = letterPosition;
 			}
 			// Moves HELP and SEND to Y -1000.
-			var temp02 = -1000;
-			var pos02 = GameObject.Find("HELP").transform.position;
-			pos02.y = temp02;
-			GameObject.Find("HELP").transform.position = pos02;
-			var temp03 = -1000;
-			var pos03 = GameObject.Find("SEND").transform.position;
-			pos03.y = temp03;
-			GameObject.Find("SEND").transform.position = pos03;
+			var helpPosition = GameObject.Find("HELP").transform.position;
+			helpPosition.y = -1000;
+			GameObject.Find("HELP").transform.position = helpPosition;
+			var sendPosition = GameObject.Find("SEND").transform.position;
+			sendPosition.y = -1000;
+			GameObject.Find("SEND").transform.position = sendPosition;
 			GameObject.Find("Cube1").renderer.material = (Material)Resources.Load("email3a");
 			GameObject.Find("Cube").renderer.material = (Material)Resources.Load("condensed");
-			var temp04 = -436;
-			var pos04 = GameObject.Find("LoginWindow").transform.position;
-			pos04.x = temp04;
-			GameObject.Find("LoginWindow").transform.position = pos04;
-			var temp05 = 0;
-			var pos05 = GameObject.Find("LoginWindow").transform.position;
-			pos05.y = temp05;
-			GameObject.Find("LoginWindow").transform.position = pos05;
-			var temp06 = GameObject.Find("HELP2").transform.position.x + 20;
-			var pos06 = GameObject.Find("HELP2").transform.position;
-			pos06.x = temp06;
-			GameObject.Find("HELP2").transform.position = pos06;
+			var loginPosition = GameObject.Find("LoginWindow").transform.position;
+			loginPosition.x = -436;
+			GameObject.Find("LoginWindow").transform.position = loginPosition;
+			loginPosition = GameObject.Find("LoginWindow").transform.position;
+			loginPosition.y = 0;
+			GameObject.Find("LoginWindow").transform.position = loginPosition;
+			var help2Position = GameObject.Find("HELP2").transform.position;
+			help2Position.x += 20;
+			GameObject.Find("HELP2").transform.position = help2Position;
 			GameObject.Find("ScrollButtons").renderer.material = (Material)Resources.Load("ScrollButtonsDown");
-			var temp07 = -160;
-			var pos07 = GameObject.Find("Main Camera").transform.position;
-			pos07.x = temp07;
-			GameObject.Find("Main Camera").transform.position = pos07;
-			var temp08 = 250;
-			var pos08 = GameObject.Find("Main Camera").transform.position;
-			pos08.y = temp08;
-			GameObject.Find("Main Camera").transform.position = pos08;
+			var cameraPosition = GameObject.Find("Main Camera").transform.position;
+			cameraPosition.x = -160;
+			GameObject.Find("Main Camera").transform.position = cameraPosition;
+			cameraPosition = GameObject.Find("Main Camera").transform.position;
+			cameraPosition.y = 250;
+			GameObject.Find("Main Camera").transform.position = cameraPosition;
 			ScreenClick.CameraPosX = -650;
 			ScreenClick.CameraPosY = 0;
 			ScreenClick.PanningUp = false;
@@ -87,24 +79,21 @@ public class SendClick2 : MonoBehaviour
 			// 2 after these checks.
 			if (ScreenClick.Hint1[ScreenClick.CurrentLevel] == 1)
 			{
-				var temp09 = GameObject.Find("Hint" + HintClick1.TempLevel1).transform.position.y - 100;
-				var pos09 = GameObject.Find("Hint" + HintClick1.TempLevel1).transform.position;
-				pos09.y = temp09;
-				GameObject.Find("Hint" + HintClick1.TempLevel1).transform.position = pos09;
+				var hintPosition = GameObject.Find("Hint" + HintClick1.TempLevel1).transform.position;
+				hintPosition.y -= 100;
+				GameObject.Find("Hint" + HintClick1.TempLevel1).transform.position = hintPosition;
 			}
 			if (ScreenClick.Hint2[ScreenClick.CurrentLevel] == 1)
 			{
-				var temp010 = GameObject.Find("Hint" + HintClick2.TempLevel2).transform.position.y - 100;
-				var pos010 = GameObject.Find("Hint" + HintClick2.TempLevel2).transform.position;
-				pos010.y = temp010;
-				GameObject.Find("Hint" + HintClick2.TempLevel2).transform.position = pos010;
+				var hintPosition = GameObject.Find("Hint" + HintClick2.TempLevel2).transform.position;
+				hintPosition.y -= 100;
+				GameObject.Find("Hint" + HintClick2.TempLevel2).transform.position = hintPosition;
 			}
 			if (ScreenClick.Hint3[ScreenClick.CurrentLevel] == 1)
 			{
-				var temp011 = GameObject.Find("Hint" + HintClick3.TempLevel3).transform.position.y - 100;
-				var pos011 = GameObject.Find("Hint" + HintClick3.TempLevel3).transform.position;
-				pos011.y = temp011;
-				GameObject.Find("Hint" + HintClick3.TempLevel3).transform.position = pos011;
+				var hintPosition = GameObject.Find("Hint" + HintClick3.TempLevel3).transform.position;
+				hintPosition.y -= 100;
+				GameObject.Find("Hint" + HintClick3.TempLevel3).transform.position = hintPosition;
 			}
 			ScreenClick.CurrentLevel = 2;
 			GameObject.Find("Progress2").renderer.material = (Material)Resources.Load("6");
@@ -113,10 +102,9 @@ public class SendClick2 : MonoBehaviour
 		{
 			// On a wrong grid, Cube6 moves 200 units right on every failed send, and the moves add
 			// up.
-			var temp012 = GameObject.Find("Cube6").transform.position.x + 200;
-			var pos012 = GameObject.Find("Cube6").transform.position;
-			pos012.x = temp012;
-			GameObject.Find("Cube6").transform.position = pos012;
+			var cubePosition = GameObject.Find("Cube6").transform.position;
+			cubePosition.x += 200;
+			GameObject.Find("Cube6").transform.position = cubePosition;
 		}
 	}
 	
