@@ -32,12 +32,8 @@ public class CellClick : MonoBehaviour {
 		// 7. A shorter name throws here, and non-digits throw in int.Parse below.
 		CellClicked1 = gameObject.name.Substring(4, 2);
 		CellClicked2 = gameObject.name.Substring(7, 2);
-		object rowText = CellClicked1;
-		if (!(rowText is string)) rowText = Boo.Lang.Runtime.RuntimeServices.Coerce(rowText, typeof(string));
-		CellInt1 = int.Parse(((string)(rowText)));
-		object columnText = CellClicked2;
-		if (!(columnText is string)) columnText = Boo.Lang.Runtime.RuntimeServices.Coerce(columnText, typeof(string));
-		CellInt2 = int.Parse(((string)(columnText)));
+		CellInt1 = int.Parse((string)CellClicked1);
+		CellInt2 = int.Parse((string)CellClicked2);
 		// Rows 0 to 4 take 15 cells each and later rows take 5. For example, row 2, column 3 gives
 		// 33, and row 6, column 1 gives 30+1+50 = 81. The index must stay below 125 to hit an
 		// initialised slot.
@@ -48,29 +44,19 @@ public class CellClick : MonoBehaviour {
 			CellNumber = ((CellInt1 * 5) + CellInt2 + 50);
 		}
 		// Any value other than "2" or "0" falls to the last branch and becomes "2".
-		if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(CellContent[(
-		(int)Boo.Lang.Runtime.RuntimeServices.UnboxInt32(CellNumber))
-		], "2"))
+		if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(CellContent[(int)CellNumber], "2"))
 		{
-			CellContent[(
-			(int)Boo.Lang.Runtime.RuntimeServices.UnboxInt32(CellNumber))
-			] = "0";
+			CellContent[(int)CellNumber] = "0";
 			renderer.material = (Material)(Resources.Load("cell"));
 		}
-		else if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(CellContent[(
-		(int)Boo.Lang.Runtime.RuntimeServices.UnboxInt32(CellNumber))
-		], "0"))
+		else if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(CellContent[(int)CellNumber], "0"))
 		{
-			CellContent[(
-			(int)Boo.Lang.Runtime.RuntimeServices.UnboxInt32(CellNumber))
-			] = "1";
+			CellContent[(int)CellNumber] = "1";
 			renderer.material = (Material)(Resources.Load("cell1"));
 		}
 		else
 		{
-			CellContent[(
-			(int)Boo.Lang.Runtime.RuntimeServices.UnboxInt32(CellNumber))
-			] = "2";
+			CellContent[(int)CellNumber] = "2";
 			renderer.material = (Material)(Resources.Load("cell2"));
 		}
 	}

@@ -28,25 +28,25 @@ public class DigitClick : MonoBehaviour
     {
         DigitClicked = this.name.Substring(5, 1);
         DigitNumber = System.Int32.Parse(((string)DigitClicked));
-        if (object.Equals(DigitContent[((System.IConvertible)(DigitNumber)).ToInt32(System.Globalization.CultureInfo.CurrentCulture)], "0"))
+        if (object.Equals(DigitContent[(int)DigitNumber], "0"))
         {
-            DigitContent[((System.IConvertible)(DigitNumber)).ToInt32(System.Globalization.CultureInfo.CurrentCulture)] = "1";
-            this.renderer.material = ((UnityEngine.Material)(UnityEngine.Resources.Load("1")));
+            DigitContent[(int)DigitNumber] = "1";
+            this.renderer.material = (Material)Resources.Load("1");
             // Setting bit N adds 2^N; for example, bits 0 and 4 set give 1 + 16 = 17.
-            DecimalNumber += (int)(Mathf.Pow(2, ((System.IConvertible)(DigitNumber)).ToSingle(System.Globalization.CultureInfo.CurrentCulture)));
+            DecimalNumber += (int)(Mathf.Pow(2, (int)DigitNumber));
         }
         else
         {
-            DigitContent[((System.IConvertible)(DigitNumber)).ToInt32(System.Globalization.CultureInfo.CurrentCulture)] = "0";
-            this.renderer.material = ((UnityEngine.Material)(UnityEngine.Resources.Load("0")));
-            DecimalNumber -= (int)(Mathf.Pow(2, ((System.IConvertible)(DigitNumber)).ToSingle(System.Globalization.CultureInfo.CurrentCulture)));
+            DigitContent[(int)DigitNumber] = "0";
+            this.renderer.material = (Material)Resources.Load("0");
+            DecimalNumber -= (int)(Mathf.Pow(2, (int)DigitNumber));
         }
         // Splits into tens and units, so 17 becomes 1 and 7; materials named "0" to "9" must exist
         // in Resources.
         DecimalDigit1 = (int)(Mathf.Floor((DecimalNumber / 10)));
         DecimalDigit2 = (DecimalNumber - (DecimalDigit1 * 10));
-        GameObject.Find("Digit5").renderer.material = ((UnityEngine.Material)(UnityEngine.Resources.Load(((string.Empty) + (DecimalDigit1)))));
-        GameObject.Find("Digit6").renderer.material = ((UnityEngine.Material)(UnityEngine.Resources.Load(((string.Empty) + (DecimalDigit2)))));
+        GameObject.Find("Digit5").renderer.material = (Material)Resources.Load(string.Empty + DecimalDigit1);
+        GameObject.Find("Digit6").renderer.material = (Material)Resources.Load(string.Empty + DecimalDigit2);
     }
     public virtual void Main() { }
 }
