@@ -304,12 +304,11 @@ public class ControlClick0 : MonoBehaviour {
 				GameObject.Find("ScrollButtons").transform.position = position;
 				GameObject.Find("SphereEr1").renderer.material = (Material)(Resources.Load("Button"));
 				GameObject.Find("SphereEr2").renderer.material = (Material)(Resources.Load("Button3"));
-				GameObject.Find("Plane2a").transform.position = GameObject.Find("Plane2a").transform.position + new Vector3((float)(50), (float)(0), (float)(50));
+				GameObject.Find("Plane2a").transform.position = GameObject.Find("Plane2a").transform.position + new Vector3(50, 0, 50);
 				GameObject.Find("Cube").renderer.material = (Material)(Resources.Load("email5"));
 				GameObject.Find("Cube").transform.localScale = GameObject.Find("Cube").transform.localScale + new Vector3(0.05f, -0.9f, 0.4f);
-				newX = -2400;
 				position = GameObject.Find("Cube").transform.position;
-				position.x = newX;
+				position.x = -2400;
 				GameObject.Find("Cube").transform.position = position;
 				float newY = GameObject.Find("Cube").transform.position.y + 30;
 				Vector3 cubePosition = GameObject.Find("Cube").transform.position;
@@ -330,10 +329,10 @@ public class ControlClick0 : MonoBehaviour {
 				else {
 					// PlayerScore / 100 is computed before Mathf.FloorToInt ever sees it. If
 					// PlayerScore is an int, the division already truncates.
-					TempScore4 = (int)(Mathf.FloorToInt((ScreenClick.PlayerScore / 100)));
+					TempScore4 = Mathf.FloorToInt(ScreenClick.PlayerScore / 100);
 					GameObject.Find("Score2").renderer.material = (Material)(Resources.Load(string.Empty + TempScore4));
 					GameObject.Find("HintScore2").renderer.material = (Material)(Resources.Load(string.Empty + TempScore4));
-					TempScore4 = (int)(Mathf.FloorToInt(((ScreenClick.PlayerScore / 10) - (TempScore4 * 10))));
+					TempScore4 = Mathf.FloorToInt(ScreenClick.PlayerScore / 10 - TempScore4 * 10);
 					GameObject.Find("Score3").renderer.material = (Material)(Resources.Load(string.Empty + TempScore4));
 					GameObject.Find("HintScore3").renderer.material = (Material)(Resources.Load(string.Empty + TempScore4));
 				}

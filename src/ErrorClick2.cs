@@ -8,9 +8,8 @@ public class ErrorClick2 : MonoBehaviour
 {
 virtual public void OnMouseDown()
 {
-	int TempHor3 = 1414;
 	Vector3 TempPos = GameObject.Find("LoginError").transform.position;
-	TempPos.x = TempHor3;
+	TempPos.x = 1414;
 	GameObject.Find("LoginError").transform.position = TempPos;
 }
 }

@@ -5,27 +5,22 @@ public class HelpClick : MonoBehaviour
 {
 virtual public void OnMouseDown()
 {
-	int TempIndex5;
-	float TempFloat3;
 	Vector3 TempPos;
 	// Acts only while the camera's x is below 625; otherwise the click does nothing.
 	if(GameObject.Find("Main Camera").transform.position.x < 625)
 	{
-		TempIndex5 = 10;
 		TempPos = transform.position;
-		TempPos.x = TempIndex5;
+		TempPos.x = 10;
 		transform.position = TempPos;
 		GameObject.Find("ScrollButtons").renderer.material = (Material)Resources.Load("ScrollButtonsDown");
 		GameObject.Find("Cube1").renderer.material = (Material)Resources.Load("email1d");
-		TempIndex5 = -160;
 		// The camera's x and y are written in two separate steps, each re-reading the position so
 		// the other axes stay as they are.
 		TempPos = GameObject.Find("Main Camera").transform.position;
-		TempPos.x = TempIndex5;
+		TempPos.x = -160;
 		GameObject.Find("Main Camera").transform.position = TempPos;
-		TempIndex5 = 250;
 		TempPos = GameObject.Find("Main Camera").transform.position;
-		TempPos.y = TempIndex5;
+		TempPos.y = 250;
 		GameObject.Find("Main Camera").transform.position = TempPos;
 			// The object name joins the LetterClick fields with underscores, e.g. "GameObject_" +
 			// a letter + "_" + the total + "_" + the version. The branches are tested from -420
@@ -35,30 +30,26 @@ virtual public void OnMouseDown()
 			{
 				// Positions below -420 snap to -431, below -400 to -411.36, below -380 to -394 and
 				// below -360 to -376.36; x at or above -360 is left alone.
-				TempIndex5 = -431;
 				TempPos = GameObject.Find(((("GameObject_" + LetterClick.LetterClicked) + "_") + LetterClick.TotalString + "_") + LetterClick.VersionClicked).transform.position;
-				TempPos.x = TempIndex5;
+				TempPos.x = -431;
 				GameObject.Find(((("GameObject_" + LetterClick.LetterClicked) + "_") + LetterClick.TotalString + "_") + LetterClick.VersionClicked).transform.position = TempPos;
 			}
 			else if(Boo.Lang.Runtime.RuntimeServices.ToBool(LetterClick.VersionClicked) && GameObject.Find(((("GameObject_" + LetterClick.LetterClicked) + "_") + LetterClick.TotalString + "_") + LetterClick.VersionClicked).transform.position.x < -400)
 			{
-				TempFloat3 = -411.36f;
 				TempPos = GameObject.Find(((("GameObject_" + LetterClick.LetterClicked) + "_") + LetterClick.TotalString + "_") + LetterClick.VersionClicked).transform.position;
-				TempPos.x = TempFloat3;
+				TempPos.x = -411.36f;
 				GameObject.Find(((("GameObject_" + LetterClick.LetterClicked) + "_") + LetterClick.TotalString + "_") + LetterClick.VersionClicked).transform.position = TempPos;
 			}
 			else if(Boo.Lang.Runtime.RuntimeServices.ToBool(LetterClick.VersionClicked) && GameObject.Find(((("GameObject_" + LetterClick.LetterClicked) + "_") + LetterClick.TotalString + "_") + LetterClick.VersionClicked).transform.position.x < -380)
 			{
-				TempIndex5 = -394;
 				TempPos = GameObject.Find(((("GameObject_" + LetterClick.LetterClicked) + "_") + LetterClick.TotalString + "_") + LetterClick.VersionClicked).transform.position;
-				TempPos.x = TempIndex5;
+				TempPos.x = -394;
 				GameObject.Find(((("GameObject_" + LetterClick.LetterClicked) + "_") + LetterClick.TotalString + "_") + LetterClick.VersionClicked).transform.position = TempPos;
 			}
 			else if(Boo.Lang.Runtime.RuntimeServices.ToBool(LetterClick.VersionClicked) && GameObject.Find(((("GameObject_" + LetterClick.LetterClicked) + "_") + LetterClick.TotalString + "_") + LetterClick.VersionClicked).transform.position.x < -360)
 			{
-				TempFloat3 = -376.36f;
 				TempPos = GameObject.Find(((("GameObject_" + LetterClick.LetterClicked) + "_") + LetterClick.TotalString + "_") + LetterClick.VersionClicked).transform.position;
-				TempPos.x = TempFloat3;
+				TempPos.x = -376.36f;
 				GameObject.Find(((("GameObject_" + LetterClick.LetterClicked) + "_") + LetterClick.TotalString + "_") + LetterClick.VersionClicked).transform.position = TempPos;
 			}
 		// Keeps ScreenClick's camera target and panning flags in step with the camera move made

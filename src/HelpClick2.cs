@@ -8,13 +8,11 @@ public class HelpClick2 : MonoBehaviour
 /// </summary>
 virtual public void OnMouseDown()
 {
-	float TempFloat3 = -397.5f;
 	Vector3 TempPos = GameObject.Find("BinaryWindow").transform.position;
-	TempPos.x = TempFloat3;
+	TempPos.x = -397.5f;
 	GameObject.Find("BinaryWindow").transform.position = TempPos;
-	int TempIndex5 = -180;
 	TempPos = GameObject.Find("BinaryWindow").transform.position;
-	TempPos.y = TempIndex5;
+	TempPos.y = -180;
 	GameObject.Find("BinaryWindow").transform.position = TempPos;
 }
 }

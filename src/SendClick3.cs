@@ -11,20 +11,17 @@ public class SendClick3 : MonoBehaviour
 		GameObject.Find ("ScrollButtons").renderer.material = (Material)Resources.Load("ScrollButtonsDown");
 		GameObject.Find ("NewCube1").renderer.material = (Material)Resources.Load ("email4a");
 		
-		var xPos2b = -404;
 		Vector3 sendPos = GameObject.Find("SEND3").transform.position;
-		sendPos.x = xPos2b;
+		sendPos.x = -404;
 		GameObject.Find("SEND3").transform.position = sendPos;
 		
-		var xPos3b = -2160;
 		Vector3 camPos = GameObject.Find("Main Camera").transform.position;
-		camPos.x = xPos3b;
+		camPos.x = -2160;
 		GameObject.Find("Main Camera").transform.position = camPos;
 		
-		var yPos3 = 250;
 		// The position is read again so the x set above is kept when y changes.
 		camPos = GameObject.Find("Main Camera").transform.position;
-		camPos.y = yPos3;
+		camPos.y = 250;
 		GameObject.Find("Main Camera").transform.position = camPos;
 		
 		ScreenClick.CameraPosX = -650;
