@@ -23,8 +23,8 @@ public class EnterProgressOK : MonoBehaviour
 	
 	public virtual void OnMouseDown()
 	{
-		int num;
-		int num2;
+		int index;
+		int level;
 		// Handles a click while the notice is showing (CodeInvalid true) or the progress panel is
 		// down. Only the first case is acted on: the notice is hidden again, so a second click
 		// dismisses it.
@@ -108,27 +108,27 @@ public class EnterProgressOK : MonoBehaviour
 				// Hint markers are named Hint1..Hint12 in the order Hint1[i], Hint2[i], Hint3[i]
 				// for each i, so the name is Hint(3*i + k). Every shown marker is lowered and
 				// every flag cleared before the code's hints are applied.
-				num = 0;
-				for (num2 = 0; num2 < 4; num2++)
+				index = 0;
+				for (level = 0; level < 4; level++)
 				{
-					num++;
-					if (ScreenClick.Hint1[num2] == 1)
+					index++;
+					if (ScreenClick.Hint1[level] == 1)
 					{
-						OffsetPositionY("Hint" + num, -100);
+						OffsetPositionY("Hint" + index, -100);
 					}
-					ScreenClick.Hint1[num2] = 0;
-					num++;
-					if (ScreenClick.Hint2[num2] == 1)
+					ScreenClick.Hint1[level] = 0;
+					index++;
+					if (ScreenClick.Hint2[level] == 1)
 					{
-						OffsetPositionY("Hint" + num, -100);
+						OffsetPositionY("Hint" + index, -100);
 					}
-					ScreenClick.Hint2[num2] = 0;
-					num++;
-					if (ScreenClick.Hint3[num2] == 1)
+					ScreenClick.Hint2[level] = 0;
+					index++;
+					if (ScreenClick.Hint3[level] == 1)
 					{
-						OffsetPositionY("Hint" + num, -100);
+						OffsetPositionY("Hint" + index, -100);
 					}
-					ScreenClick.Hint3[num2] = 0;
+					ScreenClick.Hint3[level] = 0;
 				}
 				// The full total is stored before the branches below consume their local copy.
 				ScreenClick.CurrentHintTotal = TempHintTotal;
@@ -199,9 +199,9 @@ public class EnterProgressOK : MonoBehaviour
 					OffsetPositionY("EnterProgress5", -100);
 					OffsetPositionY("EnterProgress6", -100);
 					OffsetPositionY("EnterProgress7", -100);
-					for (num = 0; num < 25; num++)
+					for (index = 0; index < 25; index++)
 					{
-						SetPositionX("_GameObject_" + num, -500);
+						SetPositionX("_GameObject_" + index, -500);
 					}
 					GameObject.Find("Cube1").renderer.material = (Material)Resources.Load("email3a");
 					GameObject.Find("Cube").renderer.material = (Material)Resources.Load("condensed");
